@@ -1,0 +1,14 @@
+namespace Wellavik.Data.Repository
+{
+    /// <summary>
+    /// Marks whether data has changed since it was last saved.
+    /// </summary>
+    public class RepositoryHelper
+    {
+        public enum SaveState
+        {
+            CHANGED,
+            UNCHANGED
+        }
+    }
+}

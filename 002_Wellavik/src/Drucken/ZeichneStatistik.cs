@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using Wellavik.Data.Entity;
+using Wellavik.Data.Repository;
+
+namespace Wellavik.Drucken;
+
+public class ZeichneStatistik
+{
+    private readonly Anlass? _anlass;
+    private readonly int _pageWidth;
+    private readonly int _pageHeight;
+    private readonly double _pageWidthFaktor;
+    private readonly double _pageHeightFaktor;
+    private readonly Drucken.PapierFormate _paperFormat;
+    private readonly PrintDocument MyPrintStandblatt = new PrintDocument();
+
+    /// <summary>
+    /// These are vertical spacings in layout units: _l6 is a normal row step, _l10 is the gap after
+    /// headings, and _l3 and _l4 are small gaps between blocks.
+    /// </summary>
+    private readonly int _l3 = 3;
+    private readonly int _l4 = 3;
+    private readonly int _l6 = 5;
+    private readonly int _l10 = 6;
+
+    public ZeichneStatistik(Drucken.PapierFormate paperFormat)
+    {
+        try
+        {
+            _anlass = AnlassRepository.GetAktive();
+            if (_anlass == null)
+            {
+                System.Windows.Forms.MessageBox.Show("Kein aktiver Anlass.", "Warnung",
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+
+                // Returning early leaves the paper fields at their defaults and never calls Print.
+                // PrintPage therefore only ever runs with a non-null _anlass.
+                return;
+            }
+
+            // Paper sizes are matched by name against the enum name, ignoring case. If none
+            // matches, the printer's default paper size stays in effect, and the page metrics
+            // below are taken from it.
+            for (var i = 0; i <= MyPrintStandblatt.PrinterSettings.PaperSizes.Count - 1; i++)
+            {
+                if (MyPrintStandblatt.PrinterSettings.PaperSizes[i].PaperName.ToLowerInvariant() ==
+                    paperFormat.ToString().ToLowerInvariant())
+                {
+                    MyPrintStandblatt.DefaultPageSettings.PaperSize = MyPrintStandblatt.PrinterSettings.PaperSizes[i];
+                    break;
+                }
+            }
+
+            _paperFormat = paperFormat;
+            _pageWidth = MyPrintStandblatt.DefaultPageSettings.PaperSize.Width;
+            _pageHeight = MyPrintStandblatt.DefaultPageSettings.PaperSize.Height;
+            // Layout coordinates are given in the units returned by ConvertX and ConvertY. These
+            // factors scale those units to the printer paper size, which is in hundredths of an
+            // inch. Every drawing call needs both factors.
+            _pageWidthFaktor = _pageWidth / Drucken.ConvertX(_paperFormat);
+            _pageHeightFaktor = _pageHeight / Drucken.ConvertY(_paperFormat);
+
+            MyPrintStandblatt.PrintPage += MyPrintStandblatt_PrintPage;
+
+            CreateDocumentName(_anlass.AnlassBezeichnung);
+
+            // Constructing this object prints immediately. There is no separate print call for
+            // callers.
+            MyPrintStandblatt.Print();
+        }
+        catch
+        {
+            throw;
+        }
+    }
+
+    private void CreateDocumentName(string anlassName)
+    {
+        // The date part uses the long date format of the current culture, so the document name
+        // varies with the system locale.
+        MyPrintStandblatt.DocumentName =
+            $"Statistik_{anlassName}_{DateTime.Now.ToLongDateString()}";
+    }
+
+    /// <summary>
+    /// HasMorePages is never set, so all statistics go onto a single page. The vertical position t
+    /// runs in layout units, starting at 11 from the top.
+    /// </summary>
+    private void MyPrintStandblatt_PrintPage(object sender, PrintPageEventArgs e)
+    {
+        var t = 11;
+
+        Drucken.ZeichneText(e, _anlass!.AnlassBezeichnung, 10, System.Drawing.Color.Black,
+            System.Drawing.FontStyle.Bold, Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 10, t, _pageWidth,
+            _pageWidthFaktor, _pageHeightFaktor);
+        t += 10;
+
+        Drucken.ZeichneText(e, "Statistische Angaben", 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Bold,
+            Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth, _pageWidthFaktor,
+            _pageHeightFaktor);
+        t = t + _l6;
+
+        // Separator lines span the paper width, leaving a 7-unit margin on each side.
+        Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
+            _pageWidthFaktor, _pageHeightFaktor);
+        t = t + _l6;
+
+        Drucken.ZeichneText(e, "Anzahl Anlass (Teilnehmer | Gruppen): ", 8f, System.Drawing.Color.Black,
+            System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
+            _pageWidthFaktor, _pageHeightFaktor);
+
+        // Values are right-aligned at x = 160, while labels start left-aligned at x = 31, which
+        // forms a two-column table.
+        Drucken.ZeichneText(e,
+            $"{StatistikRepository.AnzahlAnlassTeilnehmer(_anlass.AnlassId)} | {StatistikRepository.AnzahlAnlassGruppen(_anlass.AnlassId)}",
+            8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Rechts,
+            Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
+
+        t = t + _l10;
+
+        IEnumerable<Stich> stiche = AnlassStichRepository.GetAllSticheBy(_anlass!.AnlassId);
+        // Each competition block begins with a separator line and its name. It is followed by its
+        // category, weapon-type and award sections, each set off by an _l4 gap.
+        foreach (Stich stich in stiche)
+        {
+            Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
+                _pageWidthFaktor, _pageHeightFaktor);
+            t = t + _l6;
+
+            Drucken.ZeichneText(e, stich.StichName, 10, System.Drawing.Color.Black,
+                System.Drawing.FontStyle.Bold, Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
+                _pageWidthFaktor, _pageHeightFaktor);
+            t += _l10;
+
+            Drucken.ZeichneText(e, "Anzahl Schützen (Alle | Nur dieser | Anz. Gruppen | Nur dieser", 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth, _pageWidthFaktor,
+                _pageHeightFaktor);
+
+            // The four counts are fetched once per competition. anzahl1 is reused further down as
+            // the base for the award rate.
+            var anzahl1 = StatistikRepository.AnzahlAnlassStichTeilnehmer(_anlass.AnlassId, stich.StichId);
+            var anzahl2 = StatistikRepository.AnzahlAnlassStichTeilnehmerNurDieserStich(_anlass.AnlassId, stich.StichId);
+            var anzahl3 = StatistikRepository.AnzahlAnlassStichGruppen(_anlass.AnlassId, stich.StichId);
+            var anzahl4 = StatistikRepository.AnzahlGruppenNurInDemStich(_anlass.AnlassId, stich.StichId);
+
+            Drucken.ZeichneText(e,
+                $"{anzahl1} | {anzahl2} | {anzahl3} | {anzahl4}",
+                8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Rechts,
+                Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
+            t = t + _l6;
+
+            IEnumerable<Kategorie> kategories = KategorieRepository.GetByStich(stich.StichId);
+            foreach (Kategorie kategorie in kategories)
+            {
+                Drucken.ZeichneText(e, kategorie.KategorieName, 8, System.Drawing.Color.Black,
+                    System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
+                    _pageWidthFaktor, _pageHeightFaktor);
+
+                Drucken.ZeichneText(e,
+                    StatistikRepository.AnzahlAnlassStichKategorie(_anlass.AnlassId, stich.StichId,
+                        kategorie.KategorieId).ToString(), 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                    Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor,
+                    _pageHeightFaktor);
+                t = t + _l6;
+            }
+
+            t += _l4;
+            IEnumerable<WaffenTyp> waffen = WaffenTypRepository.GetByStichId(stich.StichId);
+            // The shot count is per competition. It is multiplied by each weapon type's
+            // participant count to get the shots fired, for example 20 participants × 10 shots =
+            // 200.
+            var SchussAnzahl = StatistikRepository.AnzahlStichSchuss(stich.StichId);
+            foreach (WaffenTyp waffe in waffen)
+            {
+                Drucken.ZeichneText(e, $"Teilnehmer mit ({waffe.WaffenTypNameKurz} | Anzahl Schuss)", 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                    Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
+                    _pageWidthFaktor, _pageHeightFaktor);
+
+                var waffenanzahl = StatistikRepository.AnzahlAnlassStichWaffenTypeTeilnehmer(_anlass.AnlassId,
+                    stich.StichId, waffe.WaffenTypId);
+                Drucken.ZeichneText(e,
+                    $"{waffenanzahl} | {waffenanzahl * SchussAnzahl}", 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                    Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor,
+                    _pageHeightFaktor);
+                t = t + _l6;
+            }
+
+            t += _l4;
+            IEnumerable<Auszeichnung> auszeichnungen =
+                AuszeichnungRepository.GetByStichId(stich.StichId);
+            foreach (Auszeichnung auszeichnung in auszeichnungen)
+            {
+                Drucken.ZeichneText(e, $"Auszeichnung {auszeichnung.AuszeichnungName}", 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                    Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
+                    _pageWidthFaktor, _pageHeightFaktor);
+
+                // The overall award count passes -1 in the weapon-type slot, while the per-weapon
+                // rows below pass a real weapon type id.
+                var anzahlauszeichnungen = StatistikRepository.AnzahlAuszeichnungen(_anlass.AnlassId, stich.StichId,
+                    -1, auszeichnung.AuszeichnungId);
+                Drucken.ZeichneText(e,
+                    anzahlauszeichnungen.ToString(), 8f,
+                    System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                    Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth,
+                    _pageWidthFaktor, _pageHeightFaktor);
+                t = t + _l6;
+
+                Drucken.ZeichneText(e, $"Auszeichnungsquote in %" + auszeichnung.AuszeichnungName, 8f,
+                    System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links,
+                    Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
+                    _pageWidthFaktor, _pageHeightFaktor);
+                // The rate divides the award count by one percent of the participants in this
+                // competition. For example, 12 awards among 48 participants gives 12 / 0.48 =
+                // 25.00%.
+                Drucken.ZeichneText(e, $"{(anzahlauszeichnungen / (anzahl1 / 100.0)):N2}%",
+                    8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                    Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth,
+                    _pageWidthFaktor, _pageHeightFaktor);
+                t = t + _l6;
+
+                IEnumerable<WaffenTyp> waffenliste = WaffenTypRepository.GetByStichId(stich.StichId);
+                foreach (WaffenTyp waffentyp in waffen)
+                {
+                    Drucken.ZeichneText(e, $"Auszeichnung mit {waffentyp.WaffenTypNameKurz}", 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
+                        Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
+                        _pageWidthFaktor, _pageHeightFaktor);
+
+                    Drucken.ZeichneText(e, StatistikRepository.AnzahlAuszeichnungen(_anlass.AnlassId, stich.StichId,
+                            waffentyp.WaffenTypId, auszeichnung.AuszeichnungId).ToString(), 8f, System.Drawing.Color.Black,
+                        System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t,
+                        _pageWidth,
+                        _pageWidthFaktor, _pageHeightFaktor);
+                    t = t + _l6;
+                }
+            }
+        }
+
+        // The footer is anchored 20 units above the bottom edge of the paper, whatever t reached.
+        // Long content can therefore run into it.
+        t = (int)Drucken.ConvertY(_paperFormat) - 20;
+        Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
+            _pageWidthFaktor, _pageHeightFaktor);
+        t = t + _l3;
+
+        // The print timestamp uses short date and time in the current culture and is evaluated
+        // when the page is drawn.
+        Drucken.ZeichneText(e,
+            DateTime.Now.ToShortDateString() + @" / " + DateTime.Now.ToShortTimeString(), 6f,
+            System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links,
+            Drucken.AusrichtungenY.Oben, 10, t, _pageWidth, _pageWidthFaktor,
+            _pageHeightFaktor);
+    }
+}

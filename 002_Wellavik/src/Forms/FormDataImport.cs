@@ -1,0 +1,92 @@
+using System;
+using System.Windows.Forms;
+using Wellavik.Data;
+using Wellavik.Data.ExportImport;
+
+namespace Wellavik.Forms;
+
+public partial class FormDataImport : Form
+{
+    #region Constructor
+
+    /// <summary>
+    /// Constructor
+    /// </summary>
+    public FormDataImport() => InitializeComponent();
+
+    #endregion
+
+    #region Events
+
+    #region Button
+
+    /// <summary>
+    /// Button Verein Click
+    /// </summary>
+    /// <param name="sender">sender</param>
+    /// <param name="e">EventArgs</param>
+    private void BtnVerein_Click(object sender, EventArgs e)
+    {
+        // Any failure, including a missing file, is caught here and only shown in a message box,
+        // so the window stays open.
+        try
+        {
+            // The file is read from the database file's folder, under the same fixed name the
+            // export window writes, so an export followed by an import round-trips.
+            _ = ImportAlleDaten.AlleVereine((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Verein.xlsx")));
+        }
+        catch (Exception ex)
+        {
+            // Only the exception message is shown, and the import call's return value is
+            // discarded.
+            _ = MessageBox.Show(ex.Message);
+        }
+    }
+
+    /// <summary>
+    /// Button Gruppe Click
+    /// </summary>
+    /// <param name="sender">sender</param>
+    /// <param name="e">EventArgs</param>
+    private void BtnGruppe_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            // "Gruppe.xlsx" must match the export window's name.
+            _ = ImportAlleDaten.AlleGruppen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Gruppe.xlsx")));
+        }
+        catch (Exception ex)
+        {
+            _ = MessageBox.Show(ex.Message);
+        }
+    }
+
+    /// <summary>
+    /// Button Schütze Click
+    /// </summary>
+    /// <param name="sender">sender</param>
+    /// <param name="e">EventArgs</param>
+    private void BtnSchütze_Click(object sender, EventArgs e)
+    {
+        try
+        {
+            // "Schütze.xlsx" must match the export window's name, umlaut included.
+            _ = ImportAlleDaten.AlleSchützen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Schütze.xlsx")));
+        }
+        catch (Exception ex)
+        {
+            _ = MessageBox.Show(ex.Message);
+        }
+    }
+
+    /// <summary>
+    /// Button Schliesen Click
+    /// </summary>
+    /// <param name="sender">sender</param>
+    /// <param name="e">EventArgs</param>
+    private void BtnSchliesen_Click(object sender, EventArgs e) => Close();
+
+    #endregion Button
+
+    #endregion Events
+}
