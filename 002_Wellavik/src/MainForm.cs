@@ -1,8 +1,6 @@
 using Wellavik.Drucken;
 using Wellavik.Kontrol;
 using Wellavik.Data;
-using Wellavik.Data.Base;
-using Wellavik.Data.Con.SqLite;
 using Wellavik.Data.ExportImport;
 using System.IO;
 using Wellavik.Data.Repository;
@@ -21,7 +19,7 @@ namespace Wellavik
         {
             try
             {
-                Settings.ControlSettingLoad(sender, e);
+                Kontrol.Settings.ControlSettingLoad(sender, e);
                 // Timer ticks every 600000 ms, that is every ten minutes, and only when auto
                 // backup is enabled.
                 if (ConnectionConfigSingelton.Instance.MitAutoBackup==true)
@@ -59,7 +57,7 @@ namespace Wellavik
                 var item = (ToolStripMenuItem)sender;
                 // Strips the five-character "MnuIt" prefix, so "MnuItVerein" opens "FormVerein" in
                 // Wellavik.Forms. Renaming a menu item changes which form it opens.
-                FindeChild(string.Concat("Form", item.Name.AsSpan(5, item.Name.Length - 5)), "Wellavik.Forms");
+                FindeChild(string.Concat("Form", item.Name.Substring(5, item.Name.Length - 5)), "Wellavik.Forms");
             }
             catch (Exception ex)
             {
@@ -109,7 +107,7 @@ namespace Wellavik
             {
                 // Settings are saved and the database backed up before the child forms close. A
                 // backup is made on exit even when auto backup is off.
-                Settings.ControlSettingSave(sender, e);
+                Kontrol.Settings.ControlSettingSave(sender, e);
                 Data.Repository.DB.BackupDB();
                 foreach (var item in MdiChildren)
                 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Data.SQLite;
-using Wellavik.Data.Repository.HelperClasses;
 using System.IO;
 using Dapper;
 using System.Runtime.Serialization.Formatters.Binary;

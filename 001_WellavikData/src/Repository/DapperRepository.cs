@@ -178,7 +178,7 @@ namespace Wellavik.Data.Repository
                 switch (baseEntity.State)
                 {
                     case DataActions.Modified:
-                        saved = connection.Update(entity,
+                        saved = SqlMapperExtensions.Update(connection, entity,
                                                 _session.SQLiteTransaction,
                                                 _session.SQLCommandTimeout);
                         break;
@@ -234,7 +234,7 @@ namespace Wellavik.Data.Repository
                 switch (firstItemState)
                 {
                     case DataActions.Modified:
-                        saved = connection.Update(entityArray,
+                        saved = SqlMapperExtensions.Update(connection, entityArray,
                                                 _session.SQLiteTransaction,
                                                 _session.SQLCommandTimeout);
                         break;

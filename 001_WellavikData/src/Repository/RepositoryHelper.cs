@@ -1,14 +1,14 @@
 namespace Wellavik.Data.Repository
 {
     /// <summary>
-    /// Marks whether data has changed since it was last saved.
+    /// Tells whether a save reached the database.
     /// </summary>
     public class RepositoryHelper
     {
         public enum SaveState
         {
-            CHANGED,
-            UNCHANGED
+            Successful,
+            Failed
         }
     }
 }

@@ -33,7 +33,7 @@ public partial class FormDataExport : Form
         {
             // The file goes next to the database file, and its name must stay "Verein.xlsx"
             // because the import window reads that exact name.
-            _ = ExportAlleDaten.AlleVereine((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Verein.xlsx")));
+            ExportAlleDaten.AlleVereine((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Verein.xlsx")));
         }
         catch (Exception ex)
         {
@@ -53,7 +53,7 @@ public partial class FormDataExport : Form
         try
         {
             // "Gruppe.xlsx" must match the name the import window reads.
-            _ = ExportAlleDaten.AlleGruppen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Gruppe.xlsx")));
+            ExportAlleDaten.AlleGruppen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Gruppe.xlsx")));
         }
         catch (Exception ex)
         {
@@ -71,7 +71,7 @@ public partial class FormDataExport : Form
         try
         {
             // "Schütze.xlsx" must match the import window's name, umlaut included.
-            _ = ExportAlleDaten.AlleSchützen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Schütze.xlsx")));
+            ExportAlleDaten.AlleSchützen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Schütze.xlsx")));
         }
         catch (Exception ex)
         {

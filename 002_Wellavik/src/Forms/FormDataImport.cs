@@ -33,7 +33,7 @@ public partial class FormDataImport : Form
         {
             // The file is read from the database file's folder, under the same fixed name the
             // export window writes, so an export followed by an import round-trips.
-            _ = ImportAlleDaten.AlleVereine((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Verein.xlsx")));
+            ImportAlleDaten.AlleVereine((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Verein.xlsx")));
         }
         catch (Exception ex)
         {
@@ -53,7 +53,7 @@ public partial class FormDataImport : Form
         try
         {
             // "Gruppe.xlsx" must match the export window's name.
-            _ = ImportAlleDaten.AlleGruppen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Gruppe.xlsx")));
+            ImportAlleDaten.AlleGruppen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Gruppe.xlsx")));
         }
         catch (Exception ex)
         {
@@ -71,7 +71,7 @@ public partial class FormDataImport : Form
         try
         {
             // "Schütze.xlsx" must match the export window's name, umlaut included.
-            _ = ImportAlleDaten.AlleSchützen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Schütze.xlsx")));
+            ImportAlleDaten.AlleSchützen((new System.IO.FileInfo(ConnectionConfigSingelton.Instance.DBFileInfo.Directory.FullName + "\\Schütze.xlsx")));
         }
         catch (Exception ex)
         {

@@ -146,7 +146,7 @@ public partial class FormStich : Form
   {
     try
     {
-      Settings.ControlSettingLoad(sender, e);
+      Kontrol.Settings.ControlSettingLoad(sender, e);
       InitButton();
       PanEdit.Enabled = false;
 
@@ -396,7 +396,7 @@ public partial class FormStich : Form
 	{
 		try
 		{
-			Settings.ControlSettingSave(sender, e);
+			Kontrol.Settings.ControlSettingSave(sender, e);
 		}
 		catch (Exception ex)
 		{

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Wellavik.Data;
-using Wellavik.Data.Con;
 using Wellavik.Data.Entity;
 using Wellavik.Data.Repository;
 using Wellavik.Kontrol;
@@ -68,7 +67,7 @@ namespace Wellavik.Forms
         {
             try
             {
-                Settings.ControlSettingLoad(sender, e);
+                Kontrol.Settings.ControlSettingLoad(sender, e);
 
                 InitButton();
 
@@ -283,7 +282,7 @@ namespace Wellavik.Forms
         {
             try
             {
-                Settings.ControlSettingSave(sender, e);
+                Kontrol.Settings.ControlSettingSave(sender, e);
             }
             catch (Exception ex)
             {

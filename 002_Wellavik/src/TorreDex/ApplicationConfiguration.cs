@@ -12,6 +12,5 @@ internal static class ApplicationConfiguration
         Application.EnableVisualStyles();
         // Must run before the first window is created; afterwards it throws.
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
     }
 }
