@@ -64,6 +64,17 @@ namespace Wellavik.Kontrol
             }
         }
 
+        /// <summary>
+        /// Mono drops the generated columns, and with them every row, when a grid with
+        /// AutoGenerateColumns off is given a new list, so each new list is bound through
+        /// InitColumns.
+        /// </summary>
+        public new object DataSource
+        {
+            get => base.DataSource;
+            set => InitColumns((IEnumerable<object>)value);
+        }
+
         public void InitColumns(IEnumerable<object> tmpTable)
         {
             try
