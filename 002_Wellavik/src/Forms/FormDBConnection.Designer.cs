@@ -53,7 +53,7 @@ partial class FormDBConnection
         TlpCommand.Controls.Add(BtnSpeichern, 1, 0);
         TlpCommand.Controls.Add(BtnSchliesen, 2, 0);
         TlpCommand.Dock = System.Windows.Forms.DockStyle.Bottom;
-        TlpCommand.Location = new System.Drawing.Point(0, 221);
+        TlpCommand.Location = new System.Drawing.Point(0, 241);
         TlpCommand.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
         TlpCommand.Name = "TlpCommand";
         TlpCommand.RowCount = 1;
@@ -100,13 +100,13 @@ partial class FormDBConnection
         TlpDBConnection.Location = new System.Drawing.Point(0, 0);
         TlpDBConnection.Name = "TlpDBConnection";
         TlpDBConnection.RowCount = 6;
-        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
-        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
+        TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 34F));
         TlpDBConnection.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-        TlpDBConnection.Size = new System.Drawing.Size(453, 221);
+        TlpDBConnection.Size = new System.Drawing.Size(453, 241);
         TlpDBConnection.TabIndex = 0;
         // 
         // LblDbName
@@ -124,14 +124,14 @@ partial class FormDBConnection
         TxtDbName.Dock = System.Windows.Forms.DockStyle.Fill;
         TxtDbName.Location = new System.Drawing.Point(163, 3);
         TxtDbName.Name = "TxtDbName";
-        TxtDbName.Size = new System.Drawing.Size(287, 34);
+        TxtDbName.Size = new System.Drawing.Size(287, 28);
         TxtDbName.TabIndex = 1;
         // 
         // LblDbPfad
         // 
         LblDbPfad.Anchor = System.Windows.Forms.AnchorStyles.Left;
         LblDbPfad.AutoSize = true;
-        LblDbPfad.Location = new System.Drawing.Point(3, 50);
+        LblDbPfad.Location = new System.Drawing.Point(3, 44);
         LblDbPfad.Name = "LblDbPfad";
         LblDbPfad.Size = new System.Drawing.Size(120, 20);
         LblDbPfad.TabIndex = 2;
@@ -140,16 +140,16 @@ partial class FormDBConnection
         // TxtDbPfad
         // 
         TxtDbPfad.Dock = System.Windows.Forms.DockStyle.Fill;
-        TxtDbPfad.Location = new System.Drawing.Point(163, 43);
+        TxtDbPfad.Location = new System.Drawing.Point(163, 37);
         TxtDbPfad.Name = "TxtDbPfad";
-        TxtDbPfad.Size = new System.Drawing.Size(287, 34);
+        TxtDbPfad.Size = new System.Drawing.Size(287, 28);
         TxtDbPfad.TabIndex = 3;
         // 
         // LblCommandTimeOut
         // 
         LblCommandTimeOut.Anchor = System.Windows.Forms.AnchorStyles.Left;
         LblCommandTimeOut.AutoSize = true;
-        LblCommandTimeOut.Location = new System.Drawing.Point(3, 90);
+        LblCommandTimeOut.Location = new System.Drawing.Point(3, 78);
         LblCommandTimeOut.Name = "LblCommandTimeOut";
         LblCommandTimeOut.Size = new System.Drawing.Size(120, 20);
         LblCommandTimeOut.TabIndex = 4;
@@ -158,17 +158,17 @@ partial class FormDBConnection
         // TxtCommandTimeOut
         // 
         TxtCommandTimeOut.Dock = System.Windows.Forms.DockStyle.Fill;
-        TxtCommandTimeOut.Location = new System.Drawing.Point(163, 83);
+        TxtCommandTimeOut.Location = new System.Drawing.Point(163, 71);
         TxtCommandTimeOut.Name = "TxtCommandTimeOut";
-        TxtCommandTimeOut.Size = new System.Drawing.Size(287, 34);
+        TxtCommandTimeOut.Size = new System.Drawing.Size(287, 28);
         TxtCommandTimeOut.TabIndex = 5;
         // 
         // ChkIstAdmin
         // 
         ChkIstAdmin.Dock = System.Windows.Forms.DockStyle.Fill;
-        ChkIstAdmin.Location = new System.Drawing.Point(163, 123);
+        ChkIstAdmin.Location = new System.Drawing.Point(163, 105);
         ChkIstAdmin.Name = "ChkIstAdmin";
-        ChkIstAdmin.Size = new System.Drawing.Size(287, 34);
+        ChkIstAdmin.Size = new System.Drawing.Size(287, 28);
         ChkIstAdmin.TabIndex = 6;
         ChkIstAdmin.Text = "Ist Admin";
         ChkIstAdmin.UseVisualStyleBackColor = true;
@@ -176,9 +176,9 @@ partial class FormDBConnection
         // ChkMitAutoBackup
         // 
         ChkMitAutoBackup.Dock = System.Windows.Forms.DockStyle.Fill;
-        ChkMitAutoBackup.Location = new System.Drawing.Point(163, 163);
+        ChkMitAutoBackup.Location = new System.Drawing.Point(163, 139);
         ChkMitAutoBackup.Name = "ChkMitAutoBackup";
-        ChkMitAutoBackup.Size = new System.Drawing.Size(287, 34);
+        ChkMitAutoBackup.Size = new System.Drawing.Size(287, 28);
         ChkMitAutoBackup.TabIndex = 7;
         ChkMitAutoBackup.Text = "Mit AutoBackup";
         ChkMitAutoBackup.UseVisualStyleBackColor = true;
@@ -187,11 +187,11 @@ partial class FormDBConnection
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        ClientSize = new System.Drawing.Size(453, 289);
+        ClientSize = new System.Drawing.Size(453, 309);
         Controls.Add(TlpDBConnection);
         Controls.Add(TlpCommand);
         Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
-        MinimumSize = new System.Drawing.Size(475, 345);
+        MinimumSize = new System.Drawing.Size(475, 365);
         Name = "FormDBConnection";
         Text = "DB Connection";
         FormClosing += new System.Windows.Forms.FormClosingEventHandler(FormDBConnection_FormClosing);
