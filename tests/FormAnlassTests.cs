@@ -1,0 +1,48 @@
+using System.Reflection;
+using Wellavik.Data.Entity;
+using Wellavik.Data.Entity.Base;
+using Wellavik.Data.Repository;
+using Wellavik.Dialog;
+
+namespace Wellavik.Tests
+{
+    public class FormAnlassTests
+    {
+        [Fact]
+        public void NewEventFromTheMenuIsActiveAndTakesTwoStages()
+        {
+            TestDb.Start();
+            for (int id = 1; id <= 3; id++)
+            {
+                StichRepository.Save(new Stich { StichId = id, StichName = "Stich " + id, StichNameKurz = "S" + id, GruppenGrösse = 5, AnzahlSerien = 3, State = DataActions.Added });
+            }
+            using (MainForm main = TestDb.Show(new MainForm()))
+            {
+                // Datei > Einstellung > Anlass
+                ((ToolStripMenuItem)typeof(MainForm).GetField("MnuItAnlass", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+                Form form = main.MdiChildren.Single(f => f.Name == "FormAnlass");
+                Application.DoEvents();
+
+                TestDb.Click(form, "BtnNeu");
+                TestDb.Find<TextBox>(form, "TxtAnlassJahr").Text = "2026";
+                TestDb.Find<TextBox>(form, "TxtAnlassBezeichnung").Text = "Test";
+                TestDb.Click(form, "BtnSpeichern");
+
+                Anlass anlass = AnlassRepository.GetAktive();
+                Assert.Equal(2026, anlass.AnlassJahr);
+                Assert.Equal("Test", anlass.AnlassBezeichnung);
+
+                using (FormAnlassStich dialog = TestDb.Show(new FormAnlassStich(anlass.AnlassId)))
+                {
+                    for (int i = 0; i < 3; i++)
+                    {
+                        TestDb.Click(dialog, "BtnHinzufügen");
+                    }
+                }
+                Assert.Equal(2, AnlassStichRepository.CountStich(anlass.AnlassId));
+                TestDb.Click(form, "BtnAktualisieren");
+                Assert.Equal("Anzahl Stiche: 2", TestDb.Find<Label>(form, "LblAnzahlStich").Text);
+            }
+        }
+    }
+}
