@@ -1,0 +1,69 @@
+using Wellavik.Data.Entity;
+using Wellavik.Data.Entity.Base;
+using Wellavik.Data.Repository;
+using Wellavik.Dialog;
+
+namespace Wellavik.Tests
+{
+    public class FormGruppeTests
+    {
+        [Fact]
+        public void NewGroupOfAClubGetsTwoShootersWithALeaderAndIsNotDeletedWhileItHasMembers()
+        {
+            TestDb.Start();
+            VereinRepository.Save(new Verein { VereinId = 1, VereinName = "SV Test", Ort = "Bern", State = DataActions.Added });
+            SchützeRepository.Save(new Schütze { SchützeId = 1, VereinId = 1, Anrede = "Herr", Vorname = "Hans", Name = "Muster", Jahrgang = 1980, State = DataActions.Added });
+            SchützeRepository.Save(new Schütze { SchützeId = 2, VereinId = 1, Anrede = "Frau", Vorname = "Eva", Name = "Beispiel", Jahrgang = 1985, State = DataActions.Added });
+            AnlassRepository.Save(new Anlass { AnlassId = 1, AnlassJahr = 2024, AnlassBezeichnung = "Test", State = DataActions.Added });
+            StichRepository.Save(new Stich { StichId = 1, StichName = "Gruppenstich", StichNameKurz = "G", GruppenGrösse = 4, AnzahlSerien = 1, State = DataActions.Added });
+            AnlassStichRepository.Save(new AnlassStich { AnlassStichId = 1, AnlassId = 1, StichId = 1, State = DataActions.Added });
+
+            Type formType = typeof(MainForm).Assembly.GetType("Wellavik.Forms.FormGruppe");
+            using (Form form = TestDb.Show((Form)Activator.CreateInstance(formType)))
+            {
+                TestDb.Click(form, "BtnNeu");
+                TestDb.Find<TextBox>(form, "TxtGruppeName").Text = "Gruppe A";
+                ChooseClub(form, "SV Test");
+                TestDb.Click(form, "BtnSpeichern");
+
+                Gruppe gruppe = GruppeRepository.GetAll("Gruppe A").Single();
+                Assert.Equal(1, gruppe.VereinId);
+
+                using (FormGruppeSchütze dialog = TestDb.Show(new FormGruppeSchütze(gruppe.GruppeId, 1, 1, gruppe.VereinId)))
+                {
+                    TestDb.Click(dialog, "BtnHinzufügen");
+                    TestDb.Click(dialog, "BtnHinzufügen");
+                    TestDb.Find<CheckBox>(dialog, "ChkGruppenChef").Checked = true;
+                }
+
+                Assert.Equal(new[] { 1, 2 }, GruppeSchützeRepository.GetAll(gruppe.GruppeId, 1, 1).Select(s => s.SchützeId).OrderBy(id => id));
+                Assert.Single(GruppeSchützeRepository.GetByGruppeId(gruppe.GruppeId, 1), gs => gs.IstGruppenChef == 1);
+
+                DataGridView grid = TestDb.Find<DataGridView>(form, "DgvList");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["GruppeId"].Value == gruppe.GruppeId).Cells["GruppeName"];
+                TestDb.Click(form, "BtnLöschen");
+                Assert.NotNull(GruppeRepository.GetByKey(gruppe.GruppeId));
+            }
+        }
+
+        /// <summary>
+        /// Clicks "+" and, once the modal club dialog is up, filters it to the club and assigns it.
+        /// </summary>
+        private static void ChooseClub(Form form, string vereinName)
+        {
+            using (Timer timer = new() { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms["FormDialogVerein"];
+                    if (dialog == null) return;
+                    timer.Stop();
+                    TestDb.Find<TextBox>(dialog, "TxtFilter").Text = vereinName;
+                    TestDb.Click(dialog, "BtnZuweisen");
+                };
+                timer.Start();
+                TestDb.Click(form, "BtnVereinAdd");
+            }
+        }
+    }
+}
