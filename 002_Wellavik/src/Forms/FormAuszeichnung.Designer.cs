@@ -190,7 +190,7 @@ namespace Wellavik.Forms
             this.LblAuszeichnungNameKurz.Name = "LblAuszeichnungNameKurz";
             this.LblAuszeichnungNameKurz.Size = new System.Drawing.Size(162, 20);
             this.LblAuszeichnungNameKurz.TabIndex = 1;
-            this.LblAuszeichnungNameKurz.Text = "Auszeichnung Name kurz";
+            this.LblAuszeichnungNameKurz.Text = "Auszeichnung kurz";
             // 
             // BtnNeu
             // 
