@@ -159,8 +159,8 @@ namespace Wellavik.Data.Repository
         {
             try
             {
-                // The delete runs for every state, so a Modified or Deleted entity only removes
-                // the old row; only Added writes a new one.
+                // The delete runs for every state; Added then writes the limit anew (the dialog's
+                // Speichern sends Added for new and changed limits), Deleted only removes it.
                 DB.ExecuteNonQuery(string.Format("DELETE FROM Auszeichnunglimite WHERE WaffenTypId = '{0}' AND StichId = '{1}' AND KategorieId = '{2}' AND AuszeichnungId = '{3}'", auszeichnunglimite.WaffenTypId, auszeichnunglimite.StichId, auszeichnunglimite.KategorieId, auszeichnunglimite.AuszeichnungId));
                 if (auszeichnunglimite.State == Entity.Base.DataActions.Added)
                     DB.ExecuteNonQuery("INSERT INTO Auszeichnunglimite (AuszeichnunglimiteId, WaffenTypId, StichId, KategorieId, AuszeichnungId, Resultat, Mutation) VALUES (@AuszeichnunglimiteId, @WaffenTypId, @StichId, @KategorieId, @AuszeichnungId, @Resultat, @Mutation)", auszeichnunglimite);

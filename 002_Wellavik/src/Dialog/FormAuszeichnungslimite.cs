@@ -186,7 +186,7 @@ namespace Wellavik.Dialog
                 // below shows it, and nothing is saved.
                 var entity = new Auszeichnunglimite()
                 {
-                    State = Data.Entity.Base.DataActions.Modified,
+                    State = Data.Entity.Base.DataActions.Added,
                     AuszeichnunglimiteId = _keyValue,
                     AuszeichnungId = int.Parse(CboAuszeichnung.SelectedValue.ToString()),
                     KategorieId = int.Parse(CboKategorie.SelectedValue.ToString()),
