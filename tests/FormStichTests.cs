@@ -1,0 +1,38 @@
+using Wellavik.Data.Entity;
+using Wellavik.Data.Repository;
+using Wellavik.Dialog;
+using Wellavik.Forms;
+
+namespace Wellavik.Tests
+{
+    public class FormStichTests
+    {
+        [Fact]
+        public void NewStageGetsItsSeriesAndTheFirstIsSetInTheSeriesDialog()
+        {
+            TestDb.Start();
+            using (FormStich form = TestDb.Show(new FormStich()))
+            {
+                TestDb.Click(form, "BtnNeu");
+                TestDb.Find<TextBox>(form, "TxtStichName").Text = "Feldstich";
+                TestDb.Find<TextBox>(form, "TxtStichNameKurz").Text = "FS";
+                TestDb.Click(form, "BtnSpeichern");
+            }
+
+            Stich stich = StichRepository.GetAll(null).Single();
+            Assert.Equal(3, SerieRepository.GetStichId(stich.StichId).Count());
+
+            using (FormStichSerie dialog = TestDb.Show(new FormStichSerie(stich.StichId)))
+            {
+                TestDb.Find<ComboBox>(dialog, "CboAnzahlSchuss").SelectedItem = "10";
+                TestDb.Find<TextBox>(dialog, "TxtMaxSchussPunkt").Text = "100";
+                TestDb.Click(dialog, "BtnSpeichern");
+            }
+
+            Serie first = SerieRepository.GetStichId(stich.StichId).First();
+            Assert.Equal(1, first.SortNr);
+            Assert.Equal(10, first.AnzahlSchuss);
+            Assert.Equal(100, first.MaxSchussPunkt);
+        }
+    }
+}
