@@ -75,6 +75,17 @@ namespace Wellavik.Kontrol
             set => InitColumns((IEnumerable<object>)value);
         }
 
+        /// <summary>
+        /// Mono binds the list again when the grid's window is made (a grid on a tab page shown
+        /// for the first time), so the columns are generated and set up again there.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.AutoGenerateColumns = true;
+            base.OnHandleCreated(e);
+            InitColumns((IEnumerable<object>)base.DataSource);
+        }
+
         public void InitColumns(IEnumerable<object> tmpTable)
         {
             try
