@@ -152,9 +152,8 @@ namespace Wellavik.Data.Repository
         {
             try
             {
-                // This counts complete groups in all other Stiche of the Anlass. The given Stich
-                // is excluded by NOT StichId.
-                string strSQL = $"SELECT COUNT(*) AS IntKey FROM (SELECT GruppeSchütze.AnlassId,GruppeSchütze.GruppeId, GruppeSchütze.StichId, COUNT(GruppeSchütze.SchützeId) AS CalcGruppenGrösse, Stich.GruppenGrösse FROM GruppeSchütze INNER JOIN Stich ON Stich.StichId = GruppeSchütze.StichId GROUP BY GruppeSchütze.AnlassId,GruppeSchütze.GruppeId, GruppeSchütze.StichId, Stich.GruppenGrösse HAVING GruppeSchütze.AnlassId = {anlassId} AND NOT GruppeSchütze.StichId = {stichId} AND COUNT(GruppeSchütze.SchützeId) = Stich.GruppenGrösse) AS tmpTab1 ";
+                // This counts complete groups in the given Stich of the Anlass.
+                string strSQL = $"SELECT COUNT(*) AS IntKey FROM (SELECT GruppeSchütze.AnlassId,GruppeSchütze.GruppeId, GruppeSchütze.StichId, COUNT(GruppeSchütze.SchützeId) AS CalcGruppenGrösse, Stich.GruppenGrösse FROM GruppeSchütze INNER JOIN Stich ON Stich.StichId = GruppeSchütze.StichId GROUP BY GruppeSchütze.AnlassId,GruppeSchütze.GruppeId, GruppeSchütze.StichId, Stich.GruppenGrösse HAVING GruppeSchütze.AnlassId = {anlassId} AND GruppeSchütze.StichId = {stichId} AND COUNT(GruppeSchütze.SchützeId) = Stich.GruppenGrösse) AS tmpTab1 ";
                 IEnumerable<BaseIntKey> row = DB.QueryAll<BaseIntKey>(strSQL);
                 foreach (BaseIntKey tmpRow in row)
                 {
@@ -178,10 +177,10 @@ namespace Wellavik.Data.Repository
         {
             try
             {
-                // This counts complete, ranked groups (OhneRanglistenWertung = 0) in other Stiche
-                // whose GruppeName has no complete group in this Stich. The groups are compared by
+                // This counts complete, ranked groups (OhneRanglistenWertung = 0) in this Stich
+                // whose GruppeName has no complete group in other Stiche. The groups are compared by
                 // name, not by GruppeId.
-                string strSQL = $"SELECT CAST(COUNT(*) AS INT) AS IntKey FROM (SELECT GruppeSchütze.AnlassId,GruppeSchütze.GruppeId, GruppeSchütze.StichId, COUNT(GruppeSchütze.SchützeId) AS CalcGruppenGrösse, Stich.GruppenGrösse, Gruppe.GruppeName FROM GruppeSchütze INNER JOIN Stich ON Stich.StichId = GruppeSchütze.StichId INNER JOIN Gruppe ON Gruppe.GruppeId = GruppeSchütze.GruppeId AND Gruppe.OhneRanglistenWertung = 0 GROUP BY GruppeSchütze.AnlassId, GruppeSchütze.GruppeId, GruppeSchütze.StichId, Stich.GruppenGrösse, Gruppe.GruppeName HAVING GruppeSchütze.AnlassId = {anlassId} AND NOT GruppeSchütze.StichId = {stichId} AND COUNT(GruppeSchütze.SchützeId) = Stich.GruppenGrösse) AS tmpTab1 WHERE NOT tmpTab1.GruppeName IN (SELECT tmpTab.GruppeName FROM (SELECT GruppeSchütze.AnlassId, GruppeSchütze.GruppeId, GruppeSchütze.StichId, COUNT(GruppeSchütze.SchützeId) AS CalcGruppenGrösse, Stich.GruppenGrösse,Gruppe.GruppeName FROM GruppeSchütze INNER JOIN Stich ON Stich.StichId = GruppeSchütze.StichId INNER JOIN Gruppe ON Gruppe.GruppeId = GruppeSchütze.GruppeId AND Gruppe.OhneRanglistenWertung = 0 GROUP BY GruppeSchütze.AnlassId, GruppeSchütze.GruppeId, GruppeSchütze.StichId, Stich.GruppenGrösse, Gruppe.GruppeName HAVING GruppeSchütze.AnlassId = {anlassId} AND GruppeSchütze.StichId = {stichId} AND COUNT(GruppeSchütze.SchützeId) = Stich.GruppenGrösse) AS tmpTab) ";
+                string strSQL = $"SELECT CAST(COUNT(*) AS INT) AS IntKey FROM (SELECT GruppeSchütze.AnlassId,GruppeSchütze.GruppeId, GruppeSchütze.StichId, COUNT(GruppeSchütze.SchützeId) AS CalcGruppenGrösse, Stich.GruppenGrösse, Gruppe.GruppeName FROM GruppeSchütze INNER JOIN Stich ON Stich.StichId = GruppeSchütze.StichId INNER JOIN Gruppe ON Gruppe.GruppeId = GruppeSchütze.GruppeId AND Gruppe.OhneRanglistenWertung = 0 GROUP BY GruppeSchütze.AnlassId, GruppeSchütze.GruppeId, GruppeSchütze.StichId, Stich.GruppenGrösse, Gruppe.GruppeName HAVING GruppeSchütze.AnlassId = {anlassId} AND GruppeSchütze.StichId = {stichId} AND COUNT(GruppeSchütze.SchützeId) = Stich.GruppenGrösse) AS tmpTab1 WHERE NOT tmpTab1.GruppeName IN (SELECT tmpTab.GruppeName FROM (SELECT GruppeSchütze.AnlassId, GruppeSchütze.GruppeId, GruppeSchütze.StichId, COUNT(GruppeSchütze.SchützeId) AS CalcGruppenGrösse, Stich.GruppenGrösse,Gruppe.GruppeName FROM GruppeSchütze INNER JOIN Stich ON Stich.StichId = GruppeSchütze.StichId INNER JOIN Gruppe ON Gruppe.GruppeId = GruppeSchütze.GruppeId AND Gruppe.OhneRanglistenWertung = 0 GROUP BY GruppeSchütze.AnlassId, GruppeSchütze.GruppeId, GruppeSchütze.StichId, Stich.GruppenGrösse, Gruppe.GruppeName HAVING GruppeSchütze.AnlassId = {anlassId} AND NOT GruppeSchütze.StichId = {stichId} AND COUNT(GruppeSchütze.SchützeId) = Stich.GruppenGrösse) AS tmpTab) ";
                 IEnumerable<BaseIntKey> row = DB.QueryAll<BaseIntKey>(strSQL);
                 foreach (BaseIntKey tmpRow in row)
                 {

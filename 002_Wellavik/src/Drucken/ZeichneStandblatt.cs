@@ -51,9 +51,9 @@ namespace Wellavik.Drucken
                 _pageHeight = MyPrintStandblatt.DefaultPageSettings.PaperSize.Height;
                 // The factor maps the layout coordinates used in the drawing calls onto the
                 // printer's paper size. All x and y values in PrintPage are in layout units and
-                // are scaled by these factors.
-                _pageWidthFaktor = _pageWidth / Drucken.ConvertX(_paperFormat);
-                _pageHeightFaktor = _pageHeight / Drucken.ConvertY(_paperFormat);
+                // are scaled by these factors to points (paper size in 1/100 inch × 0.72).
+                _pageWidthFaktor = _pageWidth * 0.72 / Drucken.ConvertX(_paperFormat);
+                _pageHeightFaktor = _pageHeight * 0.72 / Drucken.ConvertY(_paperFormat);
                 MyPrintStandblatt.PrintPage += new PrintPageEventHandler(this.MyPrintStandblatt_PrintPage);
                 // The copy number is always 1 here and ends up as the last part of the document
                 // name.
@@ -81,6 +81,8 @@ namespace Wellavik.Drucken
         /// </summary>
         private void MyPrintStandblatt_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono places text in points whatever the PageUnit; drawing in points keeps text and lines together.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
             int _y = 11;
             /// Name der Veranstaltung
             Drucken.ZeichneText(e, _anlass.AnlassBezeichnung, 10F, Color.Black, FontStyle.Bold, AusrichtungenX.Links, AusrichtungenY.Oben, 10, _y, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);

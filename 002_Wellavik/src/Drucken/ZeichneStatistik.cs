@@ -57,10 +57,10 @@ public class ZeichneStatistik
             _pageWidth = MyPrintStandblatt.DefaultPageSettings.PaperSize.Width;
             _pageHeight = MyPrintStandblatt.DefaultPageSettings.PaperSize.Height;
             // Layout coordinates are given in the units returned by ConvertX and ConvertY. These
-            // factors scale those units to the printer paper size, which is in hundredths of an
-            // inch. Every drawing call needs both factors.
-            _pageWidthFaktor = _pageWidth / Drucken.ConvertX(_paperFormat);
-            _pageHeightFaktor = _pageHeight / Drucken.ConvertY(_paperFormat);
+            // factors scale those units to the printer paper size (in hundredths of an inch) in
+            // points, the page unit of PrintPage. Every drawing call needs both factors.
+            _pageWidthFaktor = _pageWidth * 0.72 / Drucken.ConvertX(_paperFormat);
+            _pageHeightFaktor = _pageHeight * 0.72 / Drucken.ConvertY(_paperFormat);
 
             MyPrintStandblatt.PrintPage += MyPrintStandblatt_PrintPage;
 
@@ -90,6 +90,8 @@ public class ZeichneStatistik
     /// </summary>
     private void MyPrintStandblatt_PrintPage(object sender, PrintPageEventArgs e)
     {
+        // Mono places text in points whatever the PageUnit; drawing in points keeps text and lines together.
+        e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
         var t = 11;
 
         Drucken.ZeichneText(e, _anlass!.AnlassBezeichnung, 10, System.Drawing.Color.Black,
