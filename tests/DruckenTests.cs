@@ -60,7 +60,8 @@ namespace Wellavik.Tests
             serie.AnzahlSchuss = 3; serie.MaxSchussPunkt = 30; serie.SerieBezeichnung = "Serie"; serie.State = DataActions.Modified;
             SerieRepository.Save(serie);
             AnlassStichRepository.Save(new AnlassStich { AnlassStichId = 1, AnlassId = 1, StichId = 1, State = DataActions.Added });
-            AuszeichnunglimiteViewRepository.Save(new Auszeichnunglimite { AuszeichnunglimiteId = 1, WaffenTypId = 1, StichId = 1, KategorieId = 3, AuszeichnungId = 2, Resultat = 28, State = DataActions.Added });
+            foreach (int award in new[] { 1, 2 }) // Anerkennung from 24, Kranz from 28
+                AuszeichnunglimiteViewRepository.Save(new Auszeichnunglimite { AuszeichnunglimiteId = award, WaffenTypId = 1, StichId = 1, KategorieId = 3, AuszeichnungId = award, Resultat = 20 + 4 * award, State = DataActions.Added });
             string[] groups = { "Adler", "Bären", "Cobra" };
             for (int g = 1; g <= 3; g++)
                 GruppeRepository.Save(new Gruppe { GruppeId = g, GruppeName = groups[g - 1], OhneRanglistenWertung = g == 2 ? 1 : 0, State = DataActions.Added });

@@ -292,14 +292,14 @@ namespace Wellavik.Drucken
                         _y -= 7;
                         Drucken.ZeichneText(e, "Ausz.", 7F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, (int)Drucken.ConvertX(_paperFormat) - 16, _y - 3, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
                         Drucken.ZeichneRechteck(e, 0.3F, Color.Black, (int)Drucken.ConvertX(_paperFormat) - 17, _y, 7F, 7F, _pageWidthFaktor, _pageHeightFaktor);
-                        // Every limit the total reaches prints its short name at the same spot.
-                        // When several are reached, they are drawn on top of each other in the
-                        // order the repository returns them.
+                        // The limits come highest first; the first one the total reaches is the
+                        // award, as on the screen, and only its short name is printed.
                         foreach (Wellavik.Data.Entity.GridView.AuszeichnunglimiteView? a in AuszeichnunglimiteViewRepository.GetBy(stich.StichId, res.WaffenTypId, _schütze.Jahrgang))
                         {
                             if (_resultatTotal >= a.Resultat)
                             {
                                 Drucken.ZeichneText(e, a.AuszeichnungNameKurz, 8F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, (int)Drucken.ConvertX(_paperFormat) - 16, _y + 2, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
+                                break;
                             }
                         }
                         Drucken.ZeichneText(e, "Total", 7F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, (int)Drucken.ConvertX(_paperFormat) - 26, _y - 3, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
