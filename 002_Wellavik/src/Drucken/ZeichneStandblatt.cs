@@ -51,9 +51,9 @@ namespace Wellavik.Drucken
                 _pageHeight = MyPrintStandblatt.DefaultPageSettings.PaperSize.Height;
                 // The factor maps the layout coordinates used in the drawing calls onto the
                 // printer's paper size. All x and y values in PrintPage are in layout units and
-                // are scaled by these factors.
-                _pageWidthFaktor = _pageWidth / Drucken.ConvertX(_paperFormat);
-                _pageHeightFaktor = _pageHeight / Drucken.ConvertY(_paperFormat);
+                // are scaled by these factors to points (paper size in 1/100 inch × 0.72).
+                _pageWidthFaktor = _pageWidth * 0.72 / Drucken.ConvertX(_paperFormat);
+                _pageHeightFaktor = _pageHeight * 0.72 / Drucken.ConvertY(_paperFormat);
                 MyPrintStandblatt.PrintPage += new PrintPageEventHandler(this.MyPrintStandblatt_PrintPage);
                 // The copy number is always 1 here and ends up as the last part of the document
                 // name.
@@ -81,6 +81,8 @@ namespace Wellavik.Drucken
         /// </summary>
         private void MyPrintStandblatt_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono places text in points whatever the PageUnit; drawing in points keeps text and lines together.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
             int _y = 11;
             /// Name der Veranstaltung
             Drucken.ZeichneText(e, _anlass.AnlassBezeichnung, 10F, Color.Black, FontStyle.Bold, AusrichtungenX.Links, AusrichtungenY.Oben, 10, _y, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
@@ -290,14 +292,14 @@ namespace Wellavik.Drucken
                         _y -= 7;
                         Drucken.ZeichneText(e, "Ausz.", 7F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, (int)Drucken.ConvertX(_paperFormat) - 16, _y - 3, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
                         Drucken.ZeichneRechteck(e, 0.3F, Color.Black, (int)Drucken.ConvertX(_paperFormat) - 17, _y, 7F, 7F, _pageWidthFaktor, _pageHeightFaktor);
-                        // Every limit the total reaches prints its short name at the same spot.
-                        // When several are reached, they are drawn on top of each other in the
-                        // order the repository returns them.
+                        // The limits come highest first; the first one the total reaches is the
+                        // award, as on the screen, and only its short name is printed.
                         foreach (Wellavik.Data.Entity.GridView.AuszeichnunglimiteView? a in AuszeichnunglimiteViewRepository.GetBy(stich.StichId, res.WaffenTypId, _schütze.Jahrgang))
                         {
                             if (_resultatTotal >= a.Resultat)
                             {
                                 Drucken.ZeichneText(e, a.AuszeichnungNameKurz, 8F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, (int)Drucken.ConvertX(_paperFormat) - 16, _y + 2, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
+                                break;
                             }
                         }
                         Drucken.ZeichneText(e, "Total", 7F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, (int)Drucken.ConvertX(_paperFormat) - 26, _y - 3, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
