@@ -1,4 +1,3 @@
-using System.Reflection;
 using Wellavik.Data.Entity;
 using Wellavik.Data.Entity.Base;
 using Wellavik.Data.Repository;
@@ -18,10 +17,7 @@ namespace Wellavik.Tests
             }
             using (MainForm main = TestDb.Show(new MainForm()))
             {
-                // Datei > Einstellung > Anlass
-                ((ToolStripMenuItem)typeof(MainForm).GetField("MnuItAnlass", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
-                Form form = main.MdiChildren.Single(f => f.Name == "FormAnlass");
-                Application.DoEvents();
+                Form form = TestDb.OpenFromMenu(main, "MnuItAnlass");
 
                 TestDb.Click(form, "BtnNeu");
                 TestDb.Find<TextBox>(form, "TxtAnlassJahr").Text = "2026";

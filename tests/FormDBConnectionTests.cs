@@ -11,8 +11,7 @@ namespace Wellavik.Tests
             Directory.CreateDirectory(Path.Combine(folder, "neu"));
             using (MainForm main = TestDb.Show(new MainForm()))
             {
-                main.FindeChild("FormDBConnection", "Wellavik.Forms");
-                Form form = main.MdiChildren.Single();
+                Form form = TestDb.OpenFromMenu(main, "MnuItDBConnection");
                 Assert.Equal("Schiessen.db3", TestDb.Find<TextBox>(form, "TxtDbName").Text);
                 Assert.Equal("./", TestDb.Find<TextBox>(form, "TxtDbPfad").Text);
                 Assert.True(TestDb.Find<CheckBox>(form, "ChkIstAdmin").Checked);

@@ -18,12 +18,12 @@ namespace Wellavik.Tests
             StichRepository.Save(new Stich { StichId = 1, StichName = "Gruppenstich", StichNameKurz = "G", GruppenGrösse = 4, AnzahlSerien = 1, State = DataActions.Added });
             AnlassStichRepository.Save(new AnlassStich { AnlassStichId = 1, AnlassId = 1, StichId = 1, State = DataActions.Added });
 
-            Type formType = typeof(MainForm).Assembly.GetType("Wellavik.Forms.FormGruppe");
-            using (Form form = TestDb.Show((Form)Activator.CreateInstance(formType)))
+            using (MainForm main = TestDb.Show(new MainForm()))
             {
+                Form form = TestDb.OpenFromMenu(main, "MnuItGruppe");
                 TestDb.Click(form, "BtnNeu");
                 TestDb.Find<TextBox>(form, "TxtGruppeName").Text = "Gruppe A";
-                ChooseClub(form, "SV Test");
+                TestDb.ChooseClub(form, "SV Test");
                 TestDb.Click(form, "BtnSpeichern");
 
                 Gruppe gruppe = GruppeRepository.GetAll("Gruppe A").Single();
@@ -43,26 +43,6 @@ namespace Wellavik.Tests
                 grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells["GruppeId"].Value == gruppe.GruppeId).Cells["GruppeName"];
                 TestDb.Click(form, "BtnLöschen");
                 Assert.NotNull(GruppeRepository.GetByKey(gruppe.GruppeId));
-            }
-        }
-
-        /// <summary>
-        /// Clicks "+" and, once the modal club dialog is up, filters it to the club and assigns it.
-        /// </summary>
-        private static void ChooseClub(Form form, string vereinName)
-        {
-            using (Timer timer = new() { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms["FormDialogVerein"];
-                    if (dialog == null) return;
-                    timer.Stop();
-                    TestDb.Find<TextBox>(dialog, "TxtFilter").Text = vereinName;
-                    TestDb.Click(dialog, "BtnZuweisen");
-                };
-                timer.Start();
-                TestDb.Click(form, "BtnVereinAdd");
             }
         }
     }

@@ -12,7 +12,7 @@ namespace Wellavik.Tests
             TestDb.Start();
             using (MainForm main = TestDb.Show(new MainForm()))
             {
-                Form form = OpenFromMenu(main, "FormKategorie");
+                Form form = TestDb.OpenFromMenu(main, "MnuItKategorie");
                 TestDb.Click(form, "BtnNeu");
                 TestDb.Find<TextBox>(form, "TxtKategorieName").Text = "Test";
                 TestDb.Find<TextBox>(form, "TxtKategorieNameKurz").Text = "T";
@@ -42,7 +42,7 @@ namespace Wellavik.Tests
             TestDb.Start();
             using (MainForm main = TestDb.Show(new MainForm()))
             {
-                Form form = OpenFromMenu(main, "FormAuszeichnung");
+                Form form = TestDb.OpenFromMenu(main, "MnuItAuszeichnung");
                 TestDb.Find<MyDataGridView>(form, "DgvList").SelectByKeyValue(2);
                 Assert.Equal("Kranz", TestDb.Find<TextBox>(form, "TxtAuszeichnungName").Text);
                 TestDb.Find<TextBox>(form, "TxtAuszeichnungName").Text = "Goldkranz";
@@ -50,14 +50,6 @@ namespace Wellavik.Tests
 
                 Assert.Equal("Goldkranz", AuszeichnungRepository.GetByKey(2).AuszeichnungName);
             }
-        }
-
-        private static Form OpenFromMenu(MainForm main, string name)
-        {
-            // What the menu's MnuItKategorie / MnuItAuszeichnung click calls.
-            main.FindeChild(name, "Wellavik.Forms");
-            Application.DoEvents();
-            return main.MdiChildren.Single();
         }
     }
 }

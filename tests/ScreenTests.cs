@@ -1,6 +1,5 @@
 using Wellavik.Data.Entity;
 using Wellavik.Data.Repository;
-using Wellavik.Dialog;
 using Wellavik.Forms;
 
 namespace Wellavik.Tests
@@ -17,18 +16,7 @@ namespace Wellavik.Tests
                 TestDb.Click(form, "BtnNeu");
                 TestDb.Find<TextBox>(form, "TxtVorname").Text = "Hans";
                 TestDb.Find<TextBox>(form, "TxtName").Text = "Muster";
-
-                // BtnVereinAdd shows FormDialogVerein modally; a timer picks the club in it.
-                Timer timer = new() { Interval = 200 };
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    FormDialogVerein dialog = Application.OpenForms.OfType<FormDialogVerein>().Single();
-                    TestDb.Find<TextBox>(dialog, "TxtFilter").Text = "SV Test";
-                    TestDb.Click(dialog, "BtnZuweisen");
-                };
-                timer.Start();
-                TestDb.Click(form, "BtnVereinAdd");
+                TestDb.ChooseClub(form, "SV Test");
                 TestDb.Click(form, "BtnSpeichern");
 
                 Schütze schütze = SchützeRepository.GetAll(null).Single();

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Wellavik.Data.Repository;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -34,6 +35,36 @@ namespace Wellavik.Tests
         {
             Find<Button>(parent, buttonName).PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Clicks the main menu's item, as a user does, and returns the window it opened.
+        /// </summary>
+        public static Form OpenFromMenu(MainForm main, string menuItem)
+        {
+            ((ToolStripMenuItem)typeof(MainForm).GetField(menuItem, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+            Application.DoEvents();
+            return main.MdiChildren.Single(f => f.Name == "Form" + menuItem.Substring(5));
+        }
+
+        /// <summary>
+        /// Clicks "+" and, once the modal club dialog is up, filters it to the club and assigns it.
+        /// </summary>
+        public static void ChooseClub(Form form, string vereinName)
+        {
+            using (Timer timer = new() { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms["FormDialogVerein"];
+                    if (dialog == null) return;
+                    timer.Stop();
+                    Find<TextBox>(dialog, "TxtFilter").Text = vereinName;
+                    Click(dialog, "BtnZuweisen");
+                };
+                timer.Start();
+                Click(form, "BtnVereinAdd");
+            }
         }
 
         public static int Count(string table)
