@@ -64,6 +64,22 @@ namespace Wellavik.Tests
         }
 
         [Fact]
+        public void SqlRepositoryRunsAParameterizedUpdateInItsSession()
+        {
+            TestDb.Start();
+            VereinRepository.Save(new Verein { VereinId = 1, VereinName = "SV Test", Ort = "Bern", State = DataActions.Added });
+            VereinRepository.Save(new Verein { VereinId = 2, VereinName = "SV Nord", Ort = "Thun", State = DataActions.Added });
+            using (SQLiteConnection connection = new SQLiteConnection(ConnectionConfigSingelton.Instance.ConnectionString))
+            {
+                connection.Open();
+                SqlRepository repository = new SqlRepository(new DapperRepositorySession(connection));
+                Assert.Equal(1, repository.Execute("UPDATE Verein SET Ort = @Ort WHERE VereinId = @VereinId",
+                    new[] { new SQLiteParameter("@Ort", "Basel"), new SQLiteParameter("@VereinId", 1) }));
+            }
+            Assert.Equal(new[] { "Basel", "Thun" }, new[] { 1, 2 }.Select(id => VereinRepository.GetByKey(id).Ort));
+        }
+
+        [Fact]
         public void ExportedClubsGroupsAndShootersComeBackOnceByImport()
         {
             TestDb.Start();

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SQLite;
-using System.Data.SqlClient;
 
 namespace Wellavik.Data.Repository
 {
@@ -36,7 +35,7 @@ namespace Wellavik.Data.Repository
         /// <param name="sql">Sql</param>
         /// <param name="parameter">Parameter</param>
         /// <returns></returns>
-        public int Execute(string sql, SqlParameter[] parameter = null)
+        public int Execute(string sql, SQLiteParameter[] parameter = null)
         {
             try
             {
@@ -46,8 +45,6 @@ namespace Wellavik.Data.Repository
                 {
                     if (parameter != null)
                     {
-                        // The parameters are of type SqlParameter, but they are added to a SQLite
-                        // command.
                         sqlCommand.Parameters.AddRange(parameter);
                     }
                     return sqlCommand.ExecuteNonQuery();
