@@ -34,6 +34,10 @@ namespace Wellavik.Tests
                     {
                         TestDb.Click(dialog, "BtnHinzufügen");
                     }
+                    // The filter lists only the stage that is not linked yet.
+                    TestDb.Find<TextBox>(dialog, "TxtFilter").Text = "Stich 3";
+                    Application.DoEvents();
+                    Assert.Equal(new[] { 3 }, TestDb.Find<DataGridView>(dialog, "DgvList").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["StichId"].Value));
                 }
                 Assert.Equal(2, AnlassStichRepository.CountStich(anlass.AnlassId));
                 TestDb.Click(form, "BtnAktualisieren");

@@ -45,5 +45,31 @@ namespace Wellavik.Tests
                 Assert.NotNull(GruppeRepository.GetByKey(gruppe.GruppeId));
             }
         }
+
+        [Fact]
+        public void LeaderRemovedFromTheGroupInOneStageStaysInTheOtherStageWithoutAnError()
+        {
+            TestDb.Start();
+            SchützeRepository.Save(new Schütze { SchützeId = 1, VereinId = 1, Anrede = "Herr", Vorname = "Hans", Name = "Muster", Jahrgang = 1980, State = DataActions.Added });
+            GruppeRepository.Save(new Gruppe { GruppeId = 1, GruppeName = "Gruppe A", VereinId = 1, State = DataActions.Added });
+            AnlassRepository.Save(new Anlass { AnlassId = 1, AnlassJahr = 2024, AnlassBezeichnung = "Test", State = DataActions.Added });
+            for (int id = 1; id <= 2; id++)
+            {
+                StichRepository.Save(new Stich { StichId = id, StichName = "Stich " + id, StichNameKurz = "S" + id, GruppenGrösse = 4, AnzahlSerien = 1, State = DataActions.Added });
+                AnlassStichRepository.Save(new AnlassStich { AnlassStichId = id, AnlassId = 1, StichId = id, State = DataActions.Added });
+                using (FormGruppeSchütze dialog = TestDb.Show(new FormGruppeSchütze(1, id, 1, 1)))
+                {
+                    TestDb.Click(dialog, "BtnHinzufügen");
+                }
+            }
+
+            using (FormGruppeSchütze dialog = TestDb.Show(new FormGruppeSchütze(1, 2, 1, 1)))
+            {
+                TestDb.Find<CheckBox>(dialog, "ChkGruppenChef").Checked = true;
+                Assert.Equal(0, TestDb.MessageBoxes(() => TestDb.Click(dialog, "BtnLöschen")));
+            }
+            Assert.Empty(GruppeSchützeRepository.GetAll(1, 1, 2));
+            Assert.Equal(new[] { 1 }, GruppeSchützeRepository.GetAll(1, 1, 1).Select(s => s.SchützeId));
+        }
     }
 }

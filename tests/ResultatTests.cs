@@ -29,6 +29,14 @@ namespace Wellavik.Tests
                 Assert.Equal(new[] { 3, 2, 2, 88 }, new[] { limit.KategorieId, limit.AuszeichnungId, limit.WaffenTypId, limit.Resultat });
                 Assert.Equal(new[] { 2 }, WaffenTypRepository.GetByStichId(1).Select(w => w.WaffenTypId));
 
+                // The stored limit, selected and moved to Junior, replaces itself.
+                DataGridView grid = TestDb.Find<DataGridView>(form, "DgvList");
+                grid.CurrentCell = grid.Rows[0].Cells["Resultat"];
+                TestDb.Find<ComboBox>(form, "CboKategorie").SelectedValue = 2;
+                Assert.Equal(0, TestDb.MessageBoxes(() => TestDb.Click(form, "BtnSpeichern")));
+                limit = AuszeichnunglimiteViewRepository.GetBy(1, null).Single();
+                Assert.Equal(new[] { 2, 2, 2, 88 }, new[] { limit.KategorieId, limit.AuszeichnungId, limit.WaffenTypId, limit.Resultat });
+
                 TestDb.Click(form, "BtnLöschen");
 
                 Assert.Empty(AuszeichnunglimiteViewRepository.GetBy(1, null));

@@ -67,6 +67,29 @@ namespace Wellavik.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the step and closes each message box that it shows, as a user clicks OK; returns
+        /// how many there were.
+        /// </summary>
+        public static int MessageBoxes(Action step)
+        {
+            int count = 0;
+            using (Timer timer = new() { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        count++;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                step();
+            }
+            return count;
+        }
+
         public static int Count(string table)
         {
             return DB.QueryAll<int>($"SELECT COUNT(*) FROM [{table}]").Single();

@@ -29,12 +29,10 @@ namespace Wellavik.Data.Repository
         {
             try
             {
-                // In SQL, AND binds tighter than OR. So the event filter applies only to the
-                // StichBezeichnung match, while a StichName match excludes that stage no matter
-                // which event it belongs to.
+                // Stages not linked to this event whose StichName or StichBezeichnung matches.
                 return DB.QueryAll<Entity.Stich>(
                     $"SELECT Stich.* FROM Stich WHERE NOT StichId IN " +
-                    $"(SELECT StichId FROM AnlassStich WHERE StichName LIKE @SearchText OR StichBezeichnung LIKE @SearchText AND AnlassStich.AnlassId = '{anlassId}') ", "ORDER BY StichName", new { SearchText = $"%{searchText}%" });
+                    $"(SELECT StichId FROM AnlassStich WHERE AnlassStich.AnlassId = '{anlassId}') AND (StichName LIKE @SearchText OR StichBezeichnung LIKE @SearchText) ", "ORDER BY StichName", new { SearchText = $"%{searchText}%" });
             }
             catch
             {

@@ -152,8 +152,8 @@ namespace Wellavik.Data.Repository
         }
 
         /// <summary>
-        /// Saving replaces any limit with the same weapon type, contest, category and award, so at
-        /// most one limit per combination survives.
+        /// Saving replaces the limit itself and any limit with the same weapon type, contest,
+        /// category and award, so at most one limit per combination survives.
         /// </summary>
         public static void Save(Entity.Auszeichnunglimite auszeichnunglimite)
         {
@@ -161,7 +161,7 @@ namespace Wellavik.Data.Repository
             {
                 // The delete runs for every state; Added then writes the limit anew (the dialog's
                 // Speichern sends Added for new and changed limits), Deleted only removes it.
-                DB.ExecuteNonQuery(string.Format("DELETE FROM Auszeichnunglimite WHERE WaffenTypId = '{0}' AND StichId = '{1}' AND KategorieId = '{2}' AND AuszeichnungId = '{3}'", auszeichnunglimite.WaffenTypId, auszeichnunglimite.StichId, auszeichnunglimite.KategorieId, auszeichnunglimite.AuszeichnungId));
+                DB.ExecuteNonQuery(string.Format("DELETE FROM Auszeichnunglimite WHERE AuszeichnunglimiteId = '{4}' OR (WaffenTypId = '{0}' AND StichId = '{1}' AND KategorieId = '{2}' AND AuszeichnungId = '{3}')", auszeichnunglimite.WaffenTypId, auszeichnunglimite.StichId, auszeichnunglimite.KategorieId, auszeichnunglimite.AuszeichnungId, auszeichnunglimite.AuszeichnunglimiteId));
                 if (auszeichnunglimite.State == Entity.Base.DataActions.Added)
                     DB.ExecuteNonQuery("INSERT INTO Auszeichnunglimite (AuszeichnunglimiteId, WaffenTypId, StichId, KategorieId, AuszeichnungId, Resultat, Mutation) VALUES (@AuszeichnunglimiteId, @WaffenTypId, @StichId, @KategorieId, @AuszeichnungId, @Resultat, @Mutation)", auszeichnunglimite);
                 // Runs after the limit rows change, so the contest's weapon-type data is rebuilt

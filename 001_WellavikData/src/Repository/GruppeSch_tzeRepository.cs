@@ -119,9 +119,7 @@ namespace Wellavik.Data.Repository
                 switch (gruppeSchütze.State)
                 {
                     case DataActions.Deleted:
-                        // The delete matches the shooter, group and event but not the stage, so
-                        // the shooter is removed from this group for every stage of the event.
-                        sql = "DELETE FROM GruppeSchütze WHERE SchützeId = @SchützeId AND GruppeId = @GruppeId AND AnlassId = @AnlassId ";
+                        sql = "DELETE FROM GruppeSchütze WHERE SchützeId = @SchützeId AND GruppeId = @GruppeId AND AnlassId = @AnlassId AND StichId = @StichId ";
                         break;
 
                     case DataActions.Added:

@@ -93,7 +93,12 @@ namespace Wellavik.Dialog
                 // An empty group leaves no member to mark, so the leader box is disabled and
                 // cleared.
                 ChkGruppenChef.Enabled = DgvSchützeInGruppe.Rows.Count > 0;
-                if (!ChkGruppenChef.Enabled) ChkGruppenChef.Checked = false;
+                if (!ChkGruppenChef.Enabled)
+                {
+                    AmLoad = true;
+                    ChkGruppenChef.Checked = false;
+                    AmLoad = false;
+                }
         }
             catch
             {
