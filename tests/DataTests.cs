@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
 using Dapper;
@@ -105,6 +106,16 @@ namespace Wellavik.Tests
                 ImportAlleDaten.AlleSchützen(file("Schütze.xlsx"));
                 Assert.Equal(before, Content());
             }
+
+            // A club whose postcode cell is empty comes in with PLZ 0, and the clubs after it too.
+            DataTable vereine = new DataTable("Verein");
+            Array.ForEach(new[] { "VereinName", "PLZ", "Ort", "Komentar" }, c => vereine.Columns.Add(c));
+            vereine.Rows.Add("VereinName", "PLZ", "Ort", "Komentar");
+            vereine.Rows.Add("SV Ost", "", "Chur", "");
+            vereine.Rows.Add("SV West", "1000", "Lausanne", "");
+            XlsxBearbeitenLesen.CreateSpreadsheetWorkbook(file("Verein.xlsx").FullName, vereine);
+            ImportAlleDaten.AlleVereine(file("Verein.xlsx"));
+            Assert.Equal(new[] { "SV Ost 0 Chur", "SV West 1000 Lausanne" }, Content().Where(c => c.Contains("SV Ost") || c.Contains("SV West")));
         }
 
         private static string[] Content()

@@ -28,6 +28,7 @@ namespace Wellavik.Tests
                 var limit = AuszeichnunglimiteViewRepository.GetBy(1, null).Single();
                 Assert.Equal(new[] { 3, 2, 2, 88 }, new[] { limit.KategorieId, limit.AuszeichnungId, limit.WaffenTypId, limit.Resultat });
                 Assert.Equal(new[] { 2 }, WaffenTypRepository.GetByStichId(1).Select(w => w.WaffenTypId));
+                Assert.Equal(88, AuszeichnunglimiteViewRepository.GetAll("").Single().Resultat);
 
                 // The stored limit, selected and moved to Junior, replaces itself.
                 DataGridView grid = TestDb.Find<DataGridView>(form, "DgvList");
@@ -58,6 +59,9 @@ namespace Wellavik.Tests
             int id = 1;
             foreach (var (kategorie, auszeichnung, limite) in new[] { (3, 1, 15), (3, 2, 20), (4, 1, 22) })
                 AuszeichnunglimiteViewRepository.Save(new Auszeichnunglimite { AuszeichnunglimiteId = id++, WaffenTypId = 2, StichId = 1, KategorieId = kategorie, AuszeichnungId = auszeichnung, Resultat = limite, State = DataActions.Added });
+            // A limit saved again as Modified stays; a two-digit birth year finds the same two Elite limits.
+            AuszeichnunglimiteViewRepository.Save(new Auszeichnunglimite { AuszeichnunglimiteId = 2, WaffenTypId = 2, StichId = 1, KategorieId = 3, AuszeichnungId = 2, Resultat = 20, State = DataActions.Modified });
+            Assert.Equal(new[] { 20, 15 }, AuszeichnunglimiteViewRepository.GetBy(1, 2, (DateTime.Now.Year - 30) % 100).Select(l => l.Resultat));
 
             using (FormResultat form = TestDb.Show(new FormResultat()))
             {

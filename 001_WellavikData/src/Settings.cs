@@ -87,10 +87,9 @@ namespace Wellavik.Data
             ConnectionConfigSingelton.Instance.MitAutoBackup = int.Parse(mitAutoBackup) != 0;
             ConnectionConfigSingelton.Instance.IstAdmin = int.Parse(istAdmin) != 0;
             ConnectionConfigSingelton.Instance.DBPfadInfo = new DirectoryInfo(dbPfad);
-            // The file path is built by plain string concatenation, so it relies on
-            // DirectoryInfo.FullName of the path ending in a separator. With the default "./",
-            // FullName ends in one, and that becomes <cwd>/Schiessen.db3.
-            ConnectionConfigSingelton.Instance.DBFileInfo = new FileInfo(ConnectionConfigSingelton.Instance.DBPfadInfo.FullName + dbName);
+            // The folder and the file name are joined with a separator whether or not the stored
+            // folder ends in one; the default "./" becomes <cwd>/Schiessen.db3.
+            ConnectionConfigSingelton.Instance.DBFileInfo = new FileInfo(Path.Combine(ConnectionConfigSingelton.Instance.DBPfadInfo.FullName, dbName));
             ConnectionConfigSingelton.Instance.ConnectionString = string.Format(ConnectionConfigSingelton.Instance.ConstConnectionString,  ConnectionConfigSingelton.Instance.DBFileInfo.FullName);
             ConnectionConfigSingelton.Instance.CommandTimeOut = int.Parse(commandTimeout);
         }

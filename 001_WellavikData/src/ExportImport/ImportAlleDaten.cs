@@ -71,9 +71,8 @@ namespace Wellavik.Data.ExportImport
                     Verein newVerein = new Verein();
                     newVerein.VereinId = DBGeneralRepository.GetNewKey("VereinId","Verein");
                     newVerein.VereinName = t["VereinName"].ToString();
-                    // An empty PLZ cell fails Int32.Parse and ends the import. Earlier rows stay
-                    // saved.
-                    if (t["PLZ"] != null) { newVerein.PLZ = Int32.Parse(t["PLZ"].ToString()); }
+                    // An empty PLZ cell leaves PLZ at 0.
+                    if (t["PLZ"] != null && !String.IsNullOrWhiteSpace(t["PLZ"].ToString())) { newVerein.PLZ = Int32.Parse(t["PLZ"].ToString()); }
                     if (t["Ort"] != null) { newVerein.Ort = t["Ort"].ToString(); }
                     if (t["Komentar"] != null) { newVerein.Komentar = t["Komentar"].ToString(); }
                     newVerein.State = DataActions.Added;

@@ -33,10 +33,8 @@ namespace Wellavik.Data.Repository
                 s.Append("INNER JOIN Stich ON Stich.StichId = Auszeichnunglimite.StichId ");
                 s.Append("INNER JOIN Kategorie ON Kategorie.KategorieId = Auszeichnunglimite.KategorieId ");
                 s.Append("INNER JOIN Auszeichnung ON Auszeichnung.AuszeichnungId = Auszeichnunglimite.AuszeichnungId ");
-                // The join text is passed where the table name would go, so QueryAllByTableName
-                // receives a full SELECT rather than a bare name here.
                 if (String.IsNullOrWhiteSpace(searchText))
-                    return DB.QueryAllByTableName<AuszeichnunglimiteView>(s.ToString(), DefaultSortOrder);
+                    return DB.QueryAll<AuszeichnunglimiteView>(s.ToString(), DefaultSortOrder);
                 else
                 {
                     // One parameter is bound for all LIKE terms, so adding a column to the search
@@ -60,10 +58,10 @@ namespace Wellavik.Data.Repository
             int alter = DateTime.Now.Year;
             try
             {
-                // A birth year given with two digits is compared against a two-digit current year,
-                // so both sides use the same scale before subtracting.
-                if (alter < 100)
-                    alter += 2000;
+                // A birth year given with two digits is widened to the century that gives an age
+                // between 0 and 99; 0 stays "no birth year".
+                if (jahrgang > 0 && jahrgang < 100)
+                    jahrgang += jahrgang <= alter % 100 ? 2000 : 1900;
                 // Age is taken as current year minus birth year, ignoring the birthday; for 2024
                 // and jahrgang 2010 the age is 14 all year.
                 alter -= jahrgang;
@@ -159,10 +157,11 @@ namespace Wellavik.Data.Repository
         {
             try
             {
-                // The delete runs for every state; Added then writes the limit anew (the dialog's
-                // Speichern sends Added for new and changed limits), Deleted only removes it.
+                // The delete runs for every state; Added and Modified then write the limit anew
+                // (the dialog's Speichern sends Added for new and changed limits), Deleted only
+                // removes it.
                 DB.ExecuteNonQuery(string.Format("DELETE FROM Auszeichnunglimite WHERE AuszeichnunglimiteId = '{4}' OR (WaffenTypId = '{0}' AND StichId = '{1}' AND KategorieId = '{2}' AND AuszeichnungId = '{3}')", auszeichnunglimite.WaffenTypId, auszeichnunglimite.StichId, auszeichnunglimite.KategorieId, auszeichnunglimite.AuszeichnungId, auszeichnunglimite.AuszeichnunglimiteId));
-                if (auszeichnunglimite.State == Entity.Base.DataActions.Added)
+                if (auszeichnunglimite.State == Entity.Base.DataActions.Added || auszeichnunglimite.State == Entity.Base.DataActions.Modified)
                     DB.ExecuteNonQuery("INSERT INTO Auszeichnunglimite (AuszeichnunglimiteId, WaffenTypId, StichId, KategorieId, AuszeichnungId, Resultat, Mutation) VALUES (@AuszeichnunglimiteId, @WaffenTypId, @StichId, @KategorieId, @AuszeichnungId, @Resultat, @Mutation)", auszeichnunglimite);
                 // Runs after the limit rows change, so the contest's weapon-type data is rebuilt
                 // from the saved state.

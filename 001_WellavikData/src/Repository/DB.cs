@@ -59,7 +59,7 @@ namespace Wellavik.Data.Repository
         {
             try
             {
-                var cnnBackup = new SQLiteConnection(ConnectionConfigSingelton.Instance.ConnectionStringBackup);
+                using var cnnBackup = new SQLiteConnection(ConnectionConfigSingelton.Instance.ConnectionStringBackup);
                 cnnBackup.Open();
                 // A page count of -1 copies all pages in one step, and the null callback means no
                 // progress reporting.
@@ -322,9 +322,9 @@ namespace Wellavik.Data.Repository
                 int length = Marshal.SizeOf(obj);
                 var byteArray = new byte[length];
                 IntPtr ptr = Marshal.AllocHGlobal(length);
-                // Passing true releases the old contents of the new unmanaged block before
-                // writing.
-                Marshal.StructureToPtr(obj, ptr, true);
+                // The new unmanaged block holds nothing yet, so there are no old contents to
+                // release.
+                Marshal.StructureToPtr(obj, ptr, false);
                 Marshal.Copy(ptr, byteArray, 0, length);
                 Marshal.FreeHGlobal(ptr);
                 return byteArray;

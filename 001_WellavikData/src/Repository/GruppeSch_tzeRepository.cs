@@ -8,7 +8,7 @@ namespace Wellavik.Data.Repository
 {
     public static class GruppeSchützeRepository
     {
-        private const string DefaultSortOrder = "ORDER BY SName, Vorname";
+        private const string DefaultSortOrder = "ORDER BY Name, Vorname";
 
         public static IEnumerable<Schütze> GetAll(int gruppeId, int anlassId, int stichId)
         {
@@ -16,11 +16,10 @@ namespace Wellavik.Data.Repository
             try
             {
                 // The placeholders are out of order on purpose: {0} is stichId, {1} is gruppeId
-                // and {2} is anlassId. DefaultSortOrder is passed as {3} but never placed in the
-                // SQL, so the rows come unsorted.
+                // and {2} is anlassId. DefaultSortOrder is {3}, so the members come by name.
                 return DB.QueryAll<Schütze>(string.Format(@"SELECT SchützeId, VereinId, Lizenz, Anrede, Vorname, Name, Jahrgang, Strasse, StrassenNr, PLZ, Ort, Telefon, EMail, Komentar, Mutation
                                                             FROM Schütze WHERE SchützeId IN 
-                                                            (SELECT SchützeId FROM GruppeSchütze WHERE GruppeId = {1} AND AnlassId = {2} AND StichId = {0}) ", stichId, gruppeId, anlassId, DefaultSortOrder));
+                                                            (SELECT SchützeId FROM GruppeSchütze WHERE GruppeId = {1} AND AnlassId = {2} AND StichId = {0}) {3}", stichId, gruppeId, anlassId, DefaultSortOrder));
             }
             catch
             {

@@ -20,7 +20,6 @@ namespace Wellavik.Data.Entity.Base
         Change = Modified,
         Update = Modified,
         update = Modified,
-        Erase = Modified,
 
         Delete = Deleted,
         delete = Deleted
