@@ -16,7 +16,7 @@ namespace Wellavik.Tests
                 Assert.Equal("./", TestDb.Find<TextBox>(form, "TxtDbPfad").Text);
                 Assert.True(TestDb.Find<CheckBox>(form, "ChkIstAdmin").Checked);
                 TestDb.Find<TextBox>(form, "TxtDbName").Text = "Neu.db3";
-                TestDb.Find<TextBox>(form, "TxtDbPfad").Text = "neu/";
+                TestDb.Find<TextBox>(form, "TxtDbPfad").Text = "neu";
                 TestDb.Find<TextBox>(form, "TxtCommandTimeOut").Text = "30";
                 TestDb.Find<CheckBox>(form, "ChkIstAdmin").Checked = false;
                 TestDb.Find<CheckBox>(form, "ChkMitAutoBackup").Checked = false;
@@ -24,7 +24,7 @@ namespace Wellavik.Tests
             }
 
             string ini = File.ReadAllText(Path.Combine(folder, "settings.ini"));
-            foreach (string line in new[] { "DbName = Neu.db3", "DbPfad = neu/", "CommandTimeout = 30", "IstAdmin = 0", "MitAutoBackup = 0" })
+            foreach (string line in new[] { "DbName = Neu.db3", "DbPfad = neu", "CommandTimeout = 30", "IstAdmin = 0", "MitAutoBackup = 0" })
             {
                 Assert.Contains(line, ini);
             }

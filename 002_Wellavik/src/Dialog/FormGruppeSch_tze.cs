@@ -225,7 +225,7 @@ namespace Wellavik.Dialog
                     // The flag is stored as 1 or 0; the selection handler reads any nonzero value
                     // as leader.
                     gs.IstGruppenChef = changed ? 1 : 0;
-                    gs.State = Data.Entity.Base.DataActions.Erase;
+                    gs.State = Data.Entity.Base.DataActions.Modified;
                     GruppeSchützeRepository.EditGruppenChef(gs);
                 }
             }

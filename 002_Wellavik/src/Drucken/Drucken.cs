@@ -130,8 +130,9 @@ namespace Wellavik.Drucken
             float myx;
             float myy;
 
-            // Font and brush are created on every call and not disposed here.
-            Font drawFont = new Font("Arial", fontSize, fontStyle);
+            // Font and brush are created on every call and disposed when it returns.
+            using Font drawFont = new Font("Arial", fontSize, fontStyle);
+            using SolidBrush brush = new SolidBrush(stiftFarbe);
             // The text is measured with pageWidth as the wrap width, so long text is measured as
             // several lines and shifted by that height.
             SizeF size = e.Graphics.MeasureString(textVaue, drawFont, pageWidth);
@@ -161,7 +162,7 @@ namespace Wellavik.Drucken
                     myy = (int)(y * pageHeightFaktor);
                     break;
             }
-            e.Graphics.DrawString(textVaue, drawFont, new SolidBrush(stiftFarbe), new Point((int)myx, (int)myy));
+            e.Graphics.DrawString(textVaue, drawFont, brush, new Point((int)myx, (int)myy));
         }
 
         /// <summary>
@@ -180,7 +181,8 @@ namespace Wellavik.Drucken
         {
             // The pen width is scaled with the width factor only, so lines keep that width
             // whatever their direction.
-            e.Graphics.DrawLine(new Pen(stiftFarbe, (float)(stiftBreite * pageWidthFaktor)), new Point((int)(x1 * pageWidthFaktor), (int)(y1 * pageHeightFaktor)), new Point((int)(x2 * pageWidthFaktor), (int)(y2 * pageHeightFaktor)));
+            using Pen stift = new Pen(stiftFarbe, (float)(stiftBreite * pageWidthFaktor));
+            e.Graphics.DrawLine(stift, new Point((int)(x1 * pageWidthFaktor), (int)(y1 * pageHeightFaktor)), new Point((int)(x2 * pageWidthFaktor), (int)(y2 * pageHeightFaktor)));
         }
 
         /// <summary>
@@ -198,7 +200,8 @@ namespace Wellavik.Drucken
         internal static void ZeichneRechteck(PrintPageEventArgs e, float stiftBreite, Color stiftFarbe, float x, float y, float width, float height, double pageWidthFaktor, double pageHeightFaktor)
         {
             // x and y are the top-left corner; position and size are scaled by the page factors.
-            e.Graphics.DrawRectangle(new Pen(stiftFarbe, (float)(stiftBreite * pageWidthFaktor)), (float)(x * pageWidthFaktor), (float)(y * pageHeightFaktor), (float)(width * pageWidthFaktor), (float)(height * pageHeightFaktor));
+            using Pen stift = new Pen(stiftFarbe, (float)(stiftBreite * pageWidthFaktor));
+            e.Graphics.DrawRectangle(stift, (float)(x * pageWidthFaktor), (float)(y * pageHeightFaktor), (float)(width * pageWidthFaktor), (float)(height * pageHeightFaktor));
         }
 
         /// <summary>
@@ -217,7 +220,8 @@ namespace Wellavik.Drucken
         {
             // DrawEllipse takes the top-left corner of the bounding box, so x and y place that
             // corner, not the centre.
-            e.Graphics.DrawEllipse(new Pen(stiftFarbe, (float)(stiftBreite * pageWidthFaktor)), (float)((x) * pageWidthFaktor), (float)((y) * pageHeightFaktor), (float)(width * pageWidthFaktor), (float)(height * pageHeightFaktor));
+            using Pen stift = new Pen(stiftFarbe, (float)(stiftBreite * pageWidthFaktor));
+            e.Graphics.DrawEllipse(stift, (float)((x) * pageWidthFaktor), (float)((y) * pageHeightFaktor), (float)(width * pageWidthFaktor), (float)(height * pageHeightFaktor));
         }
 
         #endregion

@@ -44,9 +44,9 @@ namespace Wellavik.Drucken
         {
             // Prints a picture of the control at its current size, 800 by 450 unless it is
             // resized, drawn at 100,100 on one page.
-            Bitmap bitmap = new(control.Width, control.Height);
+            using Bitmap bitmap = new(control.Width, control.Height);
             control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-            PrintDocument printDocument = new();
+            using PrintDocument printDocument = new();
             printDocument.PrintPage += (s, e) => e.Graphics.DrawImage(bitmap, 100, 100);
             printDocument.Print();
         }

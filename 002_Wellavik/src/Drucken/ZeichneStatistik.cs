@@ -15,6 +15,8 @@ public class ZeichneStatistik
     private readonly double _pageHeightFaktor;
     private readonly Drucken.PapierFormate _paperFormat;
     private readonly PrintDocument MyPrintStandblatt = new PrintDocument();
+    // The page being printed, 0 for the first.
+    private int _seite;
 
     /// <summary>
     /// These are vertical spacings in layout units: _l6 is a normal row step, _l10 is the gap after
@@ -85,13 +87,25 @@ public class ZeichneStatistik
     }
 
     /// <summary>
-    /// HasMorePages is never set, so all statistics go onto a single page. The vertical position t
-    /// runs in layout units, starting at 11 from the top.
+    /// Moves t to the top of the next page when the rows up to the next check would reach the
+    /// footer, which lies 20 units above the bottom edge.
+    /// </summary>
+    private int Umbruch(int t)
+    {
+        var höhe = (int)Drucken.ConvertY(_paperFormat);
+        return t % höhe > höhe - 40 ? (t / höhe + 1) * höhe + 11 : t;
+    }
+
+    /// <summary>
+    /// The vertical position t runs in layout units, starting at 11 from the top, on pages laid one
+    /// below the other; each call draws them all shifted so that page _seite lies on the paper,
+    /// and asks for another page while rows lie below it.
     /// </summary>
     private void MyPrintStandblatt_PrintPage(object sender, PrintPageEventArgs e)
     {
         // Mono places text in points whatever the PageUnit; drawing in points keeps text and lines together.
         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+        e.Graphics.TranslateTransform(0, (float)(-_seite * Drucken.ConvertY(_paperFormat) * _pageHeightFaktor));
         var t = 11;
 
         Drucken.ZeichneText(e, _anlass!.AnlassBezeichnung, 10, System.Drawing.Color.Black,
@@ -127,6 +141,7 @@ public class ZeichneStatistik
         // category, weapon-type and award sections, each set off by an _l4 gap.
         foreach (Stich stich in stiche)
         {
+            t = Umbruch(t);
             Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
                 _pageWidthFaktor, _pageHeightFaktor);
             t = t + _l6;
@@ -156,6 +171,7 @@ public class ZeichneStatistik
             IEnumerable<Kategorie> kategories = KategorieRepository.GetByStich(stich.StichId);
             foreach (Kategorie kategorie in kategories)
             {
+                t = Umbruch(t);
                 Drucken.ZeichneText(e, kategorie.KategorieName, 8, System.Drawing.Color.Black,
                     System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
                     _pageWidthFaktor, _pageHeightFaktor);
@@ -176,6 +192,7 @@ public class ZeichneStatistik
             var SchussAnzahl = StatistikRepository.AnzahlStichSchuss(stich.StichId);
             foreach (WaffenTyp waffe in waffen)
             {
+                t = Umbruch(t);
                 Drucken.ZeichneText(e, $"Teilnehmer mit ({waffe.WaffenTypNameKurz} | Anzahl Schuss)", 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                     Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
                     _pageWidthFaktor, _pageHeightFaktor);
@@ -194,6 +211,7 @@ public class ZeichneStatistik
                 AuszeichnungRepository.GetByStichId(stich.StichId);
             foreach (Auszeichnung auszeichnung in auszeichnungen)
             {
+                t = Umbruch(t);
                 Drucken.ZeichneText(e, $"Auszeichnung {auszeichnung.AuszeichnungName}", 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                     Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
                     _pageWidthFaktor, _pageHeightFaktor);
@@ -215,8 +233,8 @@ public class ZeichneStatistik
                     _pageWidthFaktor, _pageHeightFaktor);
                 // The rate divides the award count by one percent of the participants in this
                 // competition. For example, 12 awards among 48 participants gives 12 / 0.48 =
-                // 25.00%.
-                Drucken.ZeichneText(e, $"{(anzahlauszeichnungen / (anzahl1 / 100.0)):N2}%",
+                // 25.00%; without participants it is 0.00%.
+                Drucken.ZeichneText(e, $"{(anzahl1 == 0 ? 0 : anzahlauszeichnungen / (anzahl1 / 100.0)):N2}%",
                     8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                     Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth,
                     _pageWidthFaktor, _pageHeightFaktor);
@@ -225,6 +243,7 @@ public class ZeichneStatistik
                 IEnumerable<WaffenTyp> waffenliste = WaffenTypRepository.GetByStichId(stich.StichId);
                 foreach (WaffenTyp waffentyp in waffen)
                 {
+                    t = Umbruch(t);
                     Drucken.ZeichneText(e, $"Auszeichnung mit {waffentyp.WaffenTypNameKurz}", 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                         Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
                         _pageWidthFaktor, _pageHeightFaktor);
@@ -239,9 +258,10 @@ public class ZeichneStatistik
             }
         }
 
-        // The footer is anchored 20 units above the bottom edge of the paper, whatever t reached.
-        // Long content can therefore run into it.
-        t = (int)Drucken.ConvertY(_paperFormat) - 20;
+        // Rows below this page print on the next one. The footer is anchored 20 units above the
+        // bottom edge of the page; Umbruch keeps the rows above it.
+        e.HasMorePages = t / (int)Drucken.ConvertY(_paperFormat) > _seite;
+        t = (_seite + 1) * (int)Drucken.ConvertY(_paperFormat) - 20;
         Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
             _pageWidthFaktor, _pageHeightFaktor);
         t = t + _l3;
@@ -253,5 +273,6 @@ public class ZeichneStatistik
             System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links,
             Drucken.AusrichtungenY.Oben, 10, t, _pageWidth, _pageWidthFaktor,
             _pageHeightFaktor);
+        _seite = e.HasMorePages ? _seite + 1 : 0;
     }
 }

@@ -142,11 +142,11 @@ namespace Wellavik.Forms
 				};
 				try
 				{
-					// Empty text or text that is not a whole number leaves PLZ at 0, so "12a"
-					// saves 0.
+					// Empty text leaves PLZ at 0; text that is not a whole number, such as "12a",
+					// is shown as a message and nothing is saved.
 					ent.PLZ = int.Parse(TxtPLZ.Text);
 				}
-				catch
+				catch when (TxtPLZ.Text.Trim() == "")
 				{
 				}
 

@@ -119,7 +119,7 @@ namespace Wellavik.Kontrol
                     {
                         dgvCol.Visible = false;
                     }
-                    else if (dgvCol.Name.Substring(dgvCol.Name.Length - 2, 2) == "Id")
+                    else if (dgvCol.Name.EndsWith("Id"))
                     {
                         dgvCol.Visible = false;
                         if (_idColName == null)

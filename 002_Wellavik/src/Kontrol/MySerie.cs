@@ -253,10 +253,11 @@ namespace Wellavik.Kontrol
                     {
                         // A single "1" may be the start of "10", so only values above 1 move on.
                         // With a per-shot maximum above 10, entries can have two digits, so focus
-                        // never moves on automatically.
+                        // never moves on automatically. Only a value typed into the focused cell
+                        // moves on; a stored series loaded into the cells does not.
                         if (Int32.Parse(txtBox.Text) > 1)
                         {
-                            if (maxCellValue <= 10)
+                            if (maxCellValue <= 10 && txtBox.Focused)
                             {
                                 SendKeys.Send("{TAB}");
                             }

@@ -246,8 +246,9 @@ public class MyStichResultat : UserControl
 
             this.LblStichInfo.Text = "Total: " + this._summeTotalValues.ToString();
             // Pads the label to 21 characters so the award text lines up. For "Total: 85" (9
-            // characters) the loop runs for i = 0 to 11, adding 12 spaces.
-            for (int i = 0; i <= 20 - this.LblStichInfo.Text.Length; i++)
+            // characters) the loop runs for i = 0 to 11, adding 12 spaces; the bound is taken
+            // once, before the spaces lengthen the text.
+            for (int i = 0, n = 20 - this.LblStichInfo.Text.Length; i <= n; i++)
             {
                 this.LblStichInfo.Text += " ";
             }

@@ -113,10 +113,9 @@ namespace Wellavik.Kontrol
 				// counts as true, and a missing or non-numeric value makes int.Parse throw.
 				ConnectionConfigSingelton.Instance.IstAdmin = int.Parse(istAdmin) != 0;
 				ConnectionConfigSingelton.Instance.DBPfadInfo =  new DirectoryInfo($@"{dbPfad}");
-				// The folder's FullName is joined to the file name with no separator, so the
-				// stored DbPfad must end in a slash; the default "./" resolves to the working
-				// directory with a trailing separator.
-				ConnectionConfigSingelton.Instance.DBFileInfo = new FileInfo($"{ConnectionConfigSingelton.Instance.DBPfadInfo.FullName}{dbName}");
+				// The folder and the file name are joined with a separator whether or not the
+				// stored DbPfad ends in one; the default "./" resolves to the working directory.
+				ConnectionConfigSingelton.Instance.DBFileInfo = new FileInfo(Path.Combine(ConnectionConfigSingelton.Instance.DBPfadInfo.FullName, dbName));
 
 				ConnectionConfigSingelton.Instance.ConnectionString = string.Format(ConnectionConfigSingelton.Instance.ConstConnectionString, ConnectionConfigSingelton.Instance.DBFileInfo.FullName);
 
@@ -281,7 +280,8 @@ namespace Wellavik.Kontrol
 					Punkt = form.RestoreBounds.Location;
 				}
 
-				fw = form.WindowState;
+				// A form closed while minimized is stored as Normal, so it does not start minimized.
+				fw = form.WindowState == FormWindowState.Minimized ? FormWindowState.Normal : form.WindowState;
 
 				iniFile.SetValue(form.Name, "WindowState", ((int)fw).ToString());
 				iniFile.SetValue(form.Name, "Height", groesse.Height.ToString());
