@@ -24,18 +24,21 @@ namespace Wellavik.Tests
         public void StatisticsPagePrintsParticipantCount()
         {
             Prepare();
-            // A second stage, and limits in both for all six categories, three weapon types and
-            // two awards, fill more than a page.
-            StichRepository.Save(new Stich { StichId = 2, StichName = "Feld", StichNameKurz = "FD", GruppenGrösse = 2, AnzahlSerien = 1, State = DataActions.Added });
-            AnlassStichRepository.Save(new AnlassStich { AnlassStichId = 2, AnlassId = 1, StichId = 2, State = DataActions.Added });
-            for (int stich = 1; stich <= 2; stich++)
+            // Four more stages, and limits in all five for all six categories, three weapon types
+            // and two awards, fill three pages.
+            for (int stich = 2; stich <= 5; stich++)
+            {
+                StichRepository.Save(new Stich { StichId = stich, StichName = "Stich " + stich, StichNameKurz = "S" + stich, GruppenGrösse = 2, AnzahlSerien = 1, State = DataActions.Added });
+                AnlassStichRepository.Save(new AnlassStich { AnlassStichId = stich, AnlassId = 1, StichId = stich, State = DataActions.Added });
+            }
+            for (int stich = 1; stich <= 5; stich++)
                 for (int k = 1; k <= 6; k++)
                     AuszeichnunglimiteViewRepository.Save(new Auszeichnunglimite { AuszeichnunglimiteId = 10 * stich + k, WaffenTypId = (k - 1) % 3 + 1, StichId = stich, KategorieId = k, AuszeichnungId = (k - 1) % 2 + 1, Resultat = 20, State = DataActions.Added });
             string text = Printed(Drucken.Drucken.StatistikDrucken);
             Assert.Matches(@"Anzahl Anlass \(Teilnehmer \| Gruppen\):\s+5 ?\| ?2", text);
             Assert.Matches(@"Nur dieser\s+5 ?\| ?5 ?\| ?2 ?\| ?1", text);
-            Assert.Equal(2, text.Split('\f').Count(page => page.Contains(DateTime.Now.ToShortDateString())));
-            Assert.Equal(12, text.Split(new[] { "Auszeichnung mit" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(3, text.Split('\f').Count(page => page.Contains(DateTime.Now.ToShortDateString())));
+            Assert.Equal(30, text.Split(new[] { "Auszeichnung mit" }, StringSplitOptions.None).Length - 1);
         }
 
         [Fact]

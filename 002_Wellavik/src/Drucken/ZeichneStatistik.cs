@@ -105,6 +105,8 @@ public class ZeichneStatistik
     {
         // Mono places text in points whatever the PageUnit; drawing in points keeps text and lines together.
         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+        // Mono hands every page the same Graphics, so the shift of the page before is reset first.
+        e.Graphics.ResetTransform();
         e.Graphics.TranslateTransform(0, (float)(-_seite * Drucken.ConvertY(_paperFormat) * _pageHeightFaktor));
         var t = 11;
 
