@@ -341,11 +341,11 @@ namespace Wellavik.Drucken
 
                     for (var z = maxWert; z > 0; z--)
                     {
-                        // A member with no Tiefschuss data adds nothing, so the counts added for
-                        // earlier members stay.
+                        // A member with no Tiefschuss data sets every score column to 0 again,
+                        // which also drops counts added for earlier members.
                         if (einzel.tiefschuss == null)
                         {
-                            break;
+                            drRow[z.ToString()] = 0;
                         }
                         else
                         {
