@@ -155,7 +155,7 @@ namespace Wellavik.Dialog
                     AnlassStichId = DBGeneralRepository.GetNewKey(columnKeyName, tableName),
                     StichId = DgvList.GetKeyValue(),
                     AnlassId = _anlassId,
-                    State = DataActions.Add,
+                    State = DataActions.Added,
                 })
                 {
                     // State Add makes Save insert the entity. The entity is disposed when the
@@ -184,7 +184,7 @@ namespace Wellavik.Dialog
                 using (AnlassStich entity = AnlassStichRepository.GetAnlassStichBy(_anlassId, DgvAnlassStich.GetKeyValue()))
                 {
                     // The row is removed by marking the loaded entity as Delete and saving it.
-                    entity.State = DataActions.Delete;
+                    entity.State = DataActions.Deleted;
                     AnlassStichRepository.Save(entity);
                 }
                 // DataLoad

@@ -253,7 +253,7 @@ namespace Wellavik.Dialog
                     // The shooter comes from the current row of the left list.
                     entity.SchützeId = DgvList.GetKeyValue();
                     entity.IstGruppenChef = 0;
-                    entity.State = Data.Entity.Base.DataActions.New;
+                    entity.State = Data.Entity.Base.DataActions.Added;
                     GruppeSchützeRepository.Save(entity);
                 }
                 // Reloads both grids and the count label after the insert.
@@ -275,7 +275,7 @@ namespace Wellavik.Dialog
                     // If no matching row is found nothing is deleted, but the grids still reload.
                     if (entity != null) 
                     {
-                        entity.State = Data.Entity.Base.DataActions.Delete;
+                        entity.State = Data.Entity.Base.DataActions.Deleted;
                         GruppeSchützeRepository.Save(entity);
                 }
             }

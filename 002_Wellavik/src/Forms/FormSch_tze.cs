@@ -194,9 +194,9 @@ namespace Wellavik.Forms
                 // _isNew is set by BtnNeu and cleared only in CellChange. It alone decides between
                 // insert and update.
                 if (_isNew)
-                    _entity.State = Data.Entity.Base.DataActions.insert;
+                    _entity.State = Data.Entity.Base.DataActions.Added;
                 else
-                    _entity.State = Data.Entity.Base.DataActions.update;
+                    _entity.State = Data.Entity.Base.DataActions.Modified;
 
                 SchützeRepository.Save(_entity);
 
@@ -227,7 +227,7 @@ namespace Wellavik.Forms
                     Data.Entity.Schütze _entity = new()
                     {
                         SchützeId = _keyValue,
-                        State = Data.Entity.Base.DataActions.delete
+                        State = Data.Entity.Base.DataActions.Deleted
                     };
 
                     SchützeRepository.Save(_entity);

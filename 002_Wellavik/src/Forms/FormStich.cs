@@ -279,11 +279,11 @@ public partial class FormStich : Form
 
 			if (_isNew)
 			{
-				entity.State = Data.Entity.Base.DataActions.Insert;
+				entity.State = Data.Entity.Base.DataActions.Added;
 			}
 			else
 			{
-				entity.State = Data.Entity.Base.DataActions.Update;
+				entity.State = Data.Entity.Base.DataActions.Modified;
 			}
 
 
@@ -311,7 +311,7 @@ public partial class FormStich : Form
 				if (!AnlassStichRepository.IsStichUsed(_keyValue))
 				{
 					Stich entity = new() { StichId = _keyValue };
-					entity.State = Data.Entity.Base.DataActions.Delete;
+					entity.State = Data.Entity.Base.DataActions.Deleted;
 
 					StichRepository.Save(entity);
 

@@ -152,11 +152,11 @@ namespace Wellavik.Forms
 
 				if (_isNew)
 				{
-					ent.State = Data.Entity.Base.DataActions.New;
+					ent.State = Data.Entity.Base.DataActions.Added;
 				}
 				else
 				{
-					ent.State = Data.Entity.Base.DataActions.Change;
+					ent.State = Data.Entity.Base.DataActions.Modified;
 				}
 				VereinRepository.Save(ent);
 				LoadData();
@@ -187,7 +187,7 @@ namespace Wellavik.Forms
 					if (!VereinRepository.UsedCheck(_keyValue))
 					{
 						Data.Entity.Verein ent = new Data.Entity.Verein { VereinId = _keyValue };
-						ent.State = Data.Entity.Base.DataActions.Delete;
+						ent.State = Data.Entity.Base.DataActions.Deleted;
 						VereinRepository.Save(ent);
 						LoadData();
 					}

@@ -161,8 +161,8 @@ namespace Wellavik.Forms
                     WaffenTypNameKurz = TxtWaffenTypNameKurz.Text
                 };
 
-                if (_isNew) { waffenTyp.State = Data.Entity.Base.DataActions.Create; }
-                else { waffenTyp.State = Data.Entity.Base.DataActions.Update; }
+                if (_isNew) { waffenTyp.State = Data.Entity.Base.DataActions.Added; }
+                else { waffenTyp.State = Data.Entity.Base.DataActions.Modified; }
 
                 WaffenTypRepository.Save(waffenTyp);
 
@@ -188,7 +188,7 @@ namespace Wellavik.Forms
                     {
                         WaffenTyp waffenTyp = new WaffenTyp() { 
                             WaffenTypId = _keyValue,
-                            State = Data.Entity.Base.DataActions.Delete
+                            State = Data.Entity.Base.DataActions.Deleted
                         };
 
                         WaffenTypRepository.Save(waffenTyp);
