@@ -37,38 +37,36 @@ namespace Wellavik.Data.ExportImport
             // though the properties themselves are public.
             IEnumerable<PropertyInfo> exportEntityProperties = typeof(Gruppe)
                 .GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                .Where(ø => ø.CanRead && ø.CanWrite)
-                .Where(ø => ø.Name != "GruppeId")
-                .Where(ø => ø.Name != "State")
-                .Where(ø => ø.Name != "Mutation")
-                .Where(ø => ø.GetGetMethod(true).IsPublic)
-                .Where(ø => ø.GetSetMethod(true).IsPublic);
+                .Where(p => p.CanRead && p.CanWrite)
+                .Where(p => p.Name != "GruppeId")
+                .Where(p => p.Name != "State")
+                .Where(p => p.Name != "Mutation")
+                .Where(p => p.GetGetMethod(true).IsPublic)
+                .Where(p => p.GetSetMethod(true).IsPublic);
 
             DataTable tbl = new DataTable("Gruppe");
-            foreach (PropertyInfo ø in exportEntityProperties)
+            foreach (PropertyInfo property in exportEntityProperties)
             {
-                // "System.String".GetType() is typeof(string), so every column is a string column.
-                tbl.Columns.Add(new DataColumn(ø.Name, "System.String".GetType()));
+                tbl.Columns.Add(new DataColumn(property.Name, typeof(string)));
             }
 
             // The header is written as an ordinary first data row. The import reads the file with
             // the header flag set, so this row supplies the column names.
-            Boolean withHeaderLine = true;
             if (withHeaderLine)
             {
                 // Überschrift schreiben = Name der Properties
                 DataRow headerRow = tbl.NewRow();
-                foreach (PropertyInfo ø in exportEntityProperties)
+                foreach (PropertyInfo property in exportEntityProperties)
                 {
                     // The VereinId column is labelled VereinName because it holds the club name
                     // rather than the id. The import looks the club up by that name.
-                    if (ø.Name == "VereinId")
+                    if (property.Name == "VereinId")
                     {
-                        headerRow[ø.Name] = "VereinName";
+                        headerRow[property.Name] = "VereinName";
                     }
                     else
                     {
-                        headerRow[ø.Name] = ø.Name;
+                        headerRow[property.Name] = property.Name;
                     }
                 }
                 tbl.Rows.Add(headerRow);
@@ -78,10 +76,10 @@ namespace Wellavik.Data.ExportImport
             {
                 DataRow dr = tbl.NewRow();
                 // Iterating the table columns keeps each value aligned with its header cell.
-                foreach (DataColumn ø in tbl.Columns)
+                foreach (DataColumn column in tbl.Columns)
                 {
-                    object columnValue = GetPropValue(t, ø.ColumnName);
-                    if (ø.ColumnName == "VereinId")
+                    object columnValue = GetPropValue(t, column.ColumnName);
+                    if (column.ColumnName == "VereinId")
                     {
                         if (columnValue != null)
                         {
@@ -90,7 +88,7 @@ namespace Wellavik.Data.ExportImport
                             // the import assigns club 0.
                             if (verein != null && verein.VereinId > 0)
                             {
-                                dr[ø.ColumnName] = verein.VereinName;
+                                dr[column.ColumnName] = verein.VereinName;
                             }
                         }
                     }
@@ -100,7 +98,7 @@ namespace Wellavik.Data.ExportImport
                         {
                             // Values are written with ToString, so numbers and dates follow the
                             // current culture.
-                            dr[ø.ColumnName] = columnValue.ToString();
+                            dr[column.ColumnName] = columnValue.ToString();
                         }
                     }
                 }
@@ -121,27 +119,26 @@ namespace Wellavik.Data.ExportImport
 
             IEnumerable<PropertyInfo> exportEntityProperties = typeof(Verein)
                 .GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                .Where(ø => ø.CanRead && ø.CanWrite)
-                .Where(ø => ø.Name != "VereinId")
-                .Where(ø => ø.Name != "State")
-                .Where(ø => ø.Name != "Mutation")
-                .Where(ø => ø.GetGetMethod(true).IsPublic)
-                .Where(ø => ø.GetSetMethod(true).IsPublic);
+                .Where(p => p.CanRead && p.CanWrite)
+                .Where(p => p.Name != "VereinId")
+                .Where(p => p.Name != "State")
+                .Where(p => p.Name != "Mutation")
+                .Where(p => p.GetGetMethod(true).IsPublic)
+                .Where(p => p.GetSetMethod(true).IsPublic);
 
             DataTable tbl = new DataTable("Verein");
-            foreach (PropertyInfo ø in exportEntityProperties)
+            foreach (PropertyInfo property in exportEntityProperties)
             {
-                tbl.Columns.Add(new DataColumn(ø.Name, "System.String".GetType()));
+                tbl.Columns.Add(new DataColumn(property.Name, typeof(string)));
             }
 
-            Boolean withHeaderLine = true;
             if (withHeaderLine)
             {
                 // Überschrift schreiben = Name der Properties
                 DataRow headerRow = tbl.NewRow();
-                foreach (PropertyInfo ø in exportEntityProperties)
+                foreach (PropertyInfo property in exportEntityProperties)
                 {
-                    headerRow[ø.Name] = ø.Name;
+                    headerRow[property.Name] = property.Name;
                 }
                 tbl.Rows.Add(headerRow);
             }
@@ -150,12 +147,12 @@ namespace Wellavik.Data.ExportImport
             foreach (Verein t in vereinList)
             {
                 DataRow dr = tbl.NewRow();
-                foreach (DataColumn ø in tbl.Columns)
+                foreach (DataColumn column in tbl.Columns)
                 {
-                    object columnValue = GetPropValue(t, ø.ColumnName);
+                    object columnValue = GetPropValue(t, column.ColumnName);
                     if (columnValue != null)
                     {
-                        dr[ø.ColumnName] = columnValue.ToString();
+                        dr[column.ColumnName] = columnValue.ToString();
                     }
                 }
                 tbl.Rows.Add(dr);
@@ -173,33 +170,32 @@ namespace Wellavik.Data.ExportImport
 
             IEnumerable<PropertyInfo> exportEntityProperties = typeof(Schütze)
                 .GetProperties(BindingFlags.Instance | BindingFlags.Public)
-                .Where(ø => ø.CanRead && ø.CanWrite)
-                .Where(ø => ø.Name != "SchützeId")
-                .Where(ø => ø.Name != "State")
-                .Where(ø => ø.Name != "Mutation")
-                .Where(ø => ø.GetGetMethod(true).IsPublic)
-                .Where(ø => ø.GetSetMethod(true).IsPublic);
+                .Where(p => p.CanRead && p.CanWrite)
+                .Where(p => p.Name != "SchützeId")
+                .Where(p => p.Name != "State")
+                .Where(p => p.Name != "Mutation")
+                .Where(p => p.GetGetMethod(true).IsPublic)
+                .Where(p => p.GetSetMethod(true).IsPublic);
 
             DataTable tbl = new DataTable("Schütze");
-            foreach (PropertyInfo ø in exportEntityProperties)
+            foreach (PropertyInfo property in exportEntityProperties)
             {
-                tbl.Columns.Add(new DataColumn(ø.Name, "System.String".GetType()));
+                tbl.Columns.Add(new DataColumn(property.Name, typeof(string)));
             }
 
-            Boolean withHeaderLine = true;
             if (withHeaderLine)
             {
                 // Überschrift schreiben = Name der Properties
                 DataRow headerRow = tbl.NewRow();
-                foreach (PropertyInfo ø in exportEntityProperties)
+                foreach (PropertyInfo property in exportEntityProperties)
                 {
-                    if (ø.Name == "VereinId")
+                    if (property.Name == "VereinId")
                     {
-                        headerRow[ø.Name] = "VereinName";
+                        headerRow[property.Name] = "VereinName";
                     }
                     else
                     {
-                        headerRow[ø.Name] = ø.Name;
+                        headerRow[property.Name] = property.Name;
                     }
                 }
                 tbl.Rows.Add(headerRow);
@@ -208,17 +204,17 @@ namespace Wellavik.Data.ExportImport
             foreach (Schütze t in schützeList)
             {
                 DataRow dr = tbl.NewRow();
-                foreach (DataColumn ø in tbl.Columns)
+                foreach (DataColumn column in tbl.Columns)
                 {
-                    object columnValue = GetPropValue(t, ø.ColumnName);
-                    if (ø.ColumnName == "VereinId")
+                    object columnValue = GetPropValue(t, column.ColumnName);
+                    if (column.ColumnName == "VereinId")
                     {
                         if (columnValue != null)
                         {
                             Verein verein = VereinRepository.GetByKey((int)columnValue);
                             if (verein != null && verein.VereinId > 0)
                             {
-                                dr[ø.ColumnName] = verein.VereinName;
+                                dr[column.ColumnName] = verein.VereinName;
                             }
                         }
                     }
@@ -226,7 +222,7 @@ namespace Wellavik.Data.ExportImport
                     {
                         if (columnValue != null)
                         {
-                            dr[ø.ColumnName] = columnValue.ToString();
+                            dr[column.ColumnName] = columnValue.ToString();
                         }
                     }
                 }

@@ -25,8 +25,7 @@ namespace Wellavik.Data.Repository
                 // rows they have in this Anlass.
                 string strSQL = $"SELECT DISTINCT Schütze.* FROM Resultat INNER JOIN Schütze ON Schütze.SchützeId = Resultat.SchützeId WHERE AnlassId = {anlassId} ";
                 IEnumerable<Schütze> row = DB.QueryAll<Schütze>(strSQL);
-                int Count = row.Count();
-                return Count;
+                return row.Count();
             }
             catch
             {
@@ -83,8 +82,7 @@ namespace Wellavik.Data.Repository
             {
                 string strSQL = $"SELECT DISTINCT Schütze.* FROM Resultat INNER JOIN Schütze ON Schütze.SchützeId = Resultat.SchützeId WHERE AnlassId = {anlassId} AND StichId = {stichId} ";
                 IEnumerable<Schütze> row = DB.QueryAll<Schütze>(strSQL);
-                int Count = row.Count();
-                return Count;
+                return row.Count();
             }
             catch
             {
@@ -106,8 +104,7 @@ namespace Wellavik.Data.Repository
                 // excluding anyone with a result in any other Stich.
                 string strSQL = $"SELECT DISTINCT SchützeId FROM Resultat WHERE AnlassId = {anlassId} AND StichId = {stichId} AND NOT SchützeId IN (SELECT SchützeId FROM Resultat WHERE AnlassId = {anlassId} AND NOT StichId = {stichId}) ";
                 IEnumerable<Schütze> row = DB.QueryAll<Schütze>(strSQL);
-                int Count = row.Count();
-                return Count;
+                return row.Count();
             }
             catch
             {
@@ -207,8 +204,7 @@ namespace Wellavik.Data.Repository
             {
                 string strSQL = $"SELECT DISTINCT Schütze.* FROM Resultat INNER JOIN Schütze ON Schütze.SchützeId = Resultat.SchützeId WHERE  AnlassId = {anlassId} AND StichId = {stichId} AND WaffenTypId = {waffenTypId} ";
                 IEnumerable<Schütze> row = DB.QueryAll<Schütze>(strSQL);
-                int Count = row.Count();
-                return Count;
+                return row.Count();
             }
             catch
             {

@@ -87,10 +87,9 @@ namespace Wellavik.Data.Repository
         /// </summary>
         public static bool UsedCheck(int vereinId)
         {
-            bool rv = false;
             try
             {
-                return rv;
+                return false;
             }
             catch
             {
