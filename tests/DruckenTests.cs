@@ -68,7 +68,7 @@ namespace Wellavik.Tests
             string folder = TestDb.Start();
             AnlassRepository.Save(new Anlass { AnlassId = 1, AnlassJahr = 2024, AnlassBezeichnung = "Feldschiessen", State = DataActions.Added });
             StichRepository.Save(new Stich { StichId = 1, StichName = "Sektion", StichNameKurz = "SK", GruppenGrösse = 2, AnzahlSerien = 1, State = DataActions.Added });
-            Serie serie = SerieRepository.GetStichId(1).Single();
+            Serie serie = SerieRepository.GetByStichId(1).Single();
             serie.AnzahlSchuss = 3; serie.MaxSchussPunkt = 30; serie.SerieBezeichnung = "Serie"; serie.State = DataActions.Modified;
             SerieRepository.Save(serie);
             AnlassStichRepository.Save(new AnlassStich { AnlassStichId = 1, AnlassId = 1, StichId = 1, State = DataActions.Added });

@@ -19,7 +19,7 @@ namespace Wellavik.Tests
                 TestDb.Click(form, "BtnSpeichern");
 
                 Stich stich = StichRepository.GetAll(null).Single();
-                Assert.Equal(3, SerieRepository.GetStichId(stich.StichId).Count());
+                Assert.Equal(3, SerieRepository.GetByStichId(stich.StichId).Count());
 
                 using (FormStichSerie dialog = TestDb.Show(new FormStichSerie(stich.StichId)))
                 {
@@ -28,7 +28,7 @@ namespace Wellavik.Tests
                     TestDb.Click(dialog, "BtnSpeichern");
                 }
 
-                Serie first = SerieRepository.GetStichId(stich.StichId).First();
+                Serie first = SerieRepository.GetByStichId(stich.StichId).First();
                 Assert.Equal(1, first.SortNr);
                 Assert.Equal(10, first.AnzahlSchuss);
                 Assert.Equal(100, first.MaxSchussPunkt);

@@ -20,7 +20,7 @@ namespace Wellavik.Data.ExportImport
 
             // true treats the first row as the header, so the columns are named as in the export,
             // e.g. VereinName.
-            DataTable tblADO = XlsxBearbeitenLesen.GetDataTabletFromXlsxFile(loadName.FullName,true);
+            DataTable tblADO = XlsxBearbeitenLesen.GetDataTableFromXlsxFile(loadName.FullName,true);
 
             foreach (DataRow t in tblADO.Rows)
             {
@@ -61,7 +61,7 @@ namespace Wellavik.Data.ExportImport
         {
             if (!loadName.Exists) return;
 
-            DataTable tblADO = XlsxBearbeitenLesen.GetDataTabletFromXlsxFile(loadName.FullName, true);
+            DataTable tblADO = XlsxBearbeitenLesen.GetDataTableFromXlsxFile(loadName.FullName, true);
 
             foreach (DataRow t in tblADO.Rows)
             {
@@ -84,7 +84,7 @@ namespace Wellavik.Data.ExportImport
         {
             if (!loadName.Exists) return;
 
-            DataTable tblADO = XlsxBearbeitenLesen.GetDataTabletFromXlsxFile(loadName.FullName, true);
+            DataTable tblADO = XlsxBearbeitenLesen.GetDataTableFromXlsxFile(loadName.FullName, true);
 
             foreach (DataRow t in tblADO.Rows)
             {

@@ -43,7 +43,7 @@ namespace Wellavik.Data.ExportImport
         /// Reads the first sheet into a table of strings; with firstRowIsHeader the first row
         /// gives the column names.
         /// </summary>
-        public static DataTable GetDataTabletFromXlsxFile(string filePath, bool firstRowIsHeader)
+        public static DataTable GetDataTableFromXlsxFile(string filePath, bool firstRowIsHeader)
         {
             DataTable table = new DataTable();
             using (SpreadsheetDocument document = SpreadsheetDocument.Open(filePath, false))

@@ -47,9 +47,9 @@ namespace Wellavik.Data.Repository
         /// Slapper maps the dynamic rows to TEntity, so column names must match the entity's
         /// property names, with underscores for nested objects.
         /// </summary>
-        private static IEnumerable<TEntity> Map(dynamic queryesult)
+        private static IEnumerable<TEntity> Map(dynamic queryResult)
         {
-            dynamic mapped = Slapper.AutoMapper.MapDynamic<TEntity>(queryesult);
+            dynamic mapped = Slapper.AutoMapper.MapDynamic<TEntity>(queryResult);
             return mapped as IEnumerable<TEntity>;
         }
 

@@ -30,10 +30,9 @@ namespace Wellavik.Data.Repository
         }
 
         /// <summary>
-        /// Despite the name, an age is expected. Where age ranges overlap, the category with the
-        /// highest MaxAlter wins.
+        /// Where age ranges overlap, the category with the highest MaxAlter wins.
         /// </summary>
-        public static Kategorie GetByJahrgang(int alter)
+        public static Kategorie GetByAlter(int alter)
         {
             try
             {

@@ -66,11 +66,11 @@ namespace Wellavik.Data.Repository
         }
 
         /// <summary>
-        /// GetStichId
+        /// GetByStichId
         /// </summary>
         /// <param name="stichId">StichId</param>
         /// <returns>Serien</returns>
-        public static IEnumerable<Serie> GetStichId(int stichId)
+        public static IEnumerable<Serie> GetByStichId(int stichId)
         {
             try
             {

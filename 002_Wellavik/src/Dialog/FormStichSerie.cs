@@ -33,7 +33,7 @@ namespace Wellavik.Dialog
         {
             _keyValue = -99;
             DgvList.BackupCurrentCell();
-            DgvList.DataSource = SerieRepository.GetStichId(_stichId);
+            DgvList.DataSource = SerieRepository.GetByStichId(_stichId);
             DgvList.RestorCurrentCell();
             FillEditControl(DgvList.GetKeyValue());
         }
@@ -53,7 +53,7 @@ namespace Wellavik.Dialog
 
                 PanEdit.Enabled = false;
 
-                DgvList.InitColumns(SerieRepository.GetStichId(_stichId));
+                DgvList.InitColumns(SerieRepository.GetByStichId(_stichId));
             }
             catch (Exception ex)
             {

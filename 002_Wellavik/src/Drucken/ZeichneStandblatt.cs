@@ -139,7 +139,7 @@ namespace Wellavik.Drucken
             }
             _y += 6;
             /// Jahrgang / Kategorie
-            using (Kategorie? kat = KategorieRepository.GetByJahrgang(DateTime.Now.Year - _schütze.Jahrgang))
+            using (Kategorie? kat = KategorieRepository.GetByAlter(DateTime.Now.Year - _schütze.Jahrgang))
             {
                 Drucken.ZeichneText(e, "Jahrgang / Kategorie", 8F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, 10, _y, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
                 if (kat != null)
@@ -229,7 +229,7 @@ namespace Wellavik.Drucken
                     // The series rows start below the group and weapon line.
                     _y += 6;
                     /// Serien
-                    foreach (Serie serie in SerieRepository.GetStichId(stich.StichId))
+                    foreach (Serie serie in SerieRepository.GetByStichId(stich.StichId))
                     {
                         Drucken.ZeichneText(e, serie.SerieBezeichnung, 7F, Color.Black, FontStyle.Regular, AusrichtungenX.Links, AusrichtungenY.Oben, 10, _y + 1, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
                         // Shot boxes start at x 50 for every series and step 7 units per shot,

@@ -88,7 +88,7 @@ public partial class FormStich : Form
           CboAnzahlSerie.SelectedItem = entityStich.AnzahlSerien.ToString();
 
           DgvSerie.BackupCurrentCell();
-          DgvSerie.DataSource = SerieRepository.GetStichId(_keyValue);
+          DgvSerie.DataSource = SerieRepository.GetByStichId(_keyValue);
           DgvAuszeichnung.DataSource = AuszeichnunglimiteViewRepository.GetBy(_keyValue, null);
           DgvSerie.RestorCurrentCell();
         }
@@ -169,7 +169,7 @@ public partial class FormStich : Form
 
       // This runs before any selection, so _keyValue is still -99 here.
       DgvList.InitColumns(StichRepository.GetAll(TxtFilter.Text.Trim()));
-      DgvSerie.InitColumns(SerieRepository.GetStichId(_keyValue));
+      DgvSerie.InitColumns(SerieRepository.GetByStichId(_keyValue));
       DgvAuszeichnung.InitColumns(AuszeichnunglimiteViewRepository.GetBy(_keyValue, null));
     }
 		catch (Exception ex)
@@ -367,7 +367,7 @@ public partial class FormStich : Form
 				}
 
 				DgvSerie.BackupCurrentCell();
-				DgvSerie.DataSource = SerieRepository.GetStichId(_keyValue);
+				DgvSerie.DataSource = SerieRepository.GetByStichId(_keyValue);
 				DgvSerie.RestorCurrentCell();
 			}
 		}

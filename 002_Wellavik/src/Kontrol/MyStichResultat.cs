@@ -172,7 +172,7 @@ public class MyStichResultat : UserControl
             this.CboWaffenTpe.DisplayMember = "WaffenTypName";
             this.CboWaffenTpe.ValueMember = "WaffenTypId";
             this.CboWaffenTpe.DataSource = WaffenTypRepository.GetByStichId(this._stich.StichId);
-            IEnumerable<Serie> serieList = SerieRepository.GetStichId(this._stich.StichId);
+            IEnumerable<Serie> serieList = SerieRepository.GetByStichId(this._stich.StichId);
             this.TlpSerien.ColumnCount = 1;
             this.TlpSerien.ColumnStyles.Add(new ColumnStyle());
             foreach (Serie serie in serieList)
