@@ -33,7 +33,7 @@ namespace Wellavik.Data.Repository
             }
         }
 
-        public static IEnumerable<Gruppe> GetGruppe(int anlassId, int stichId)
+        public static IEnumerable<Gruppe> GetGruppen(int anlassId, int stichId)
         {
             try
             {

@@ -192,13 +192,13 @@ namespace Wellavik.Data.Repository
         }
 
         /// <summary>
-        /// AnzahlAnlassStichWaffenTypeTeilnehmer
+        /// AnzahlAnlassStichWaffenTypTeilnehmer
         /// </summary>
         /// <param name="anlassId">AnlassId</param>
         /// <param name="stichId">StichId</param>
         /// <param name="waffenTypId">WaffenTypId</param>
         /// <returns>int</returns>
-        public static int AnzahlAnlassStichWaffenTypeTeilnehmer(int anlassId, int stichId, int waffenTypId)
+        public static int AnzahlAnlassStichWaffenTypTeilnehmer(int anlassId, int stichId, int waffenTypId)
         {
             try
             {

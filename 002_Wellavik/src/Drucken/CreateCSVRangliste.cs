@@ -303,7 +303,7 @@ namespace Wellavik.Drucken
             {
                 gruppen.Columns.Add(z.ToString(), Type.GetType("System.Int16"));
             }
-            foreach (var gruppe in GruppeRepository.GetGruppe(_anlass.AnlassId, stich.StichId))
+            foreach (var gruppe in GruppeRepository.GetGruppen(_anlass.AnlassId, stich.StichId))
             {
                 var total = 0;
                 var datenListe = new ArrayList();

@@ -199,7 +199,7 @@ public class ZeichneStatistik
                     Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
                     _pageWidthFaktor, _pageHeightFaktor);
 
-                var waffenanzahl = StatistikRepository.AnzahlAnlassStichWaffenTypeTeilnehmer(_anlass.AnlassId,
+                var waffenanzahl = StatistikRepository.AnzahlAnlassStichWaffenTypTeilnehmer(_anlass.AnlassId,
                     stich.StichId, waffe.WaffenTypId);
                 Drucken.ZeichneText(e,
                     $"{waffenanzahl} | {waffenanzahl * SchussAnzahl}", 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
