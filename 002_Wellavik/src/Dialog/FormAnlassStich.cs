@@ -49,11 +49,11 @@ namespace Wellavik.Dialog
                 // both grids.
                 DgvList.BackupCurrentCell();
                 DgvList.DataSource = AnlassStichRepository.GetAllSticheNotUsed(_anlassId, TxtFilter.Text);
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
 
                 DgvAnlassStich.BackupCurrentCell();
                 DgvAnlassStich.DataSource = AnlassStichRepository.GetAllSticheBy(_anlassId);
-                DgvAnlassStich.RestorCurrentCell();
+                DgvAnlassStich.RestoreCurrentCell();
             }
             catch
             {
@@ -158,7 +158,7 @@ namespace Wellavik.Dialog
                     State = DataActions.Added,
                 })
                 {
-                    // State Add makes Save insert the entity. The entity is disposed when the
+                    // State Added makes Save insert the entity. The entity is disposed when the
                     // using block ends.
                     AnlassStichRepository.Save(entity);
                 }
@@ -183,7 +183,7 @@ namespace Wellavik.Dialog
                 // Select & Update
                 using (AnlassStich entity = AnlassStichRepository.GetAnlassStichBy(_anlassId, DgvAnlassStich.GetKeyValue()))
                 {
-                    // The row is removed by marking the loaded entity as Delete and saving it.
+                    // The row is removed by marking the loaded entity as Deleted and saving it.
                     entity.State = DataActions.Deleted;
                     AnlassStichRepository.Save(entity);
                 }

@@ -19,9 +19,9 @@ namespace Wellavik.Dialog
         const string tableName = "Auszeichnunglimite";
         const string columnKeyName = "AuszeichnunglimiteId";
 
-        #region Constroctor
+        #region Constructor
         /// <summary>
-        /// Konstrucktor
+        /// Konstruktor
         /// </summary>
         /// <param name="stichId"></param>
         public FormAuszeichnungslimite(int stichId)
@@ -42,7 +42,7 @@ namespace Wellavik.Dialog
                 // first and restored after.
                 DgvList.BackupCurrentCell();
                 DgvList.DataSource = AuszeichnunglimiteViewRepository.GetBy(_stichId, TxtFilter.Text.Trim());
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
                 FillEditControl(DgvList.GetKeyValue());
             }
             catch 
@@ -54,7 +54,7 @@ namespace Wellavik.Dialog
         #endregion
 
 
-        #region Hanlder Event Column
+        #region Handler Event Column
 
         /// <summary>
         /// Form wird geladen

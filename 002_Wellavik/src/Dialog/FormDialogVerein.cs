@@ -33,7 +33,7 @@ namespace Wellavik.Dialog
                 DgvList.DataSource = VereinRepository.GetAll(TxtFilter.Text.Trim());
 
                 //Tag zurückladen 
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
             }
             catch
             {
@@ -48,7 +48,7 @@ namespace Wellavik.Dialog
         #region Event
 
         //load
-        private void FormGruppeVerein_Load(object sender, EventArgs e)
+        private void FormDialogVerein_Load(object sender, EventArgs e)
         {
             try
             {
@@ -107,8 +107,7 @@ namespace Wellavik.Dialog
             {
                 // Whatever is selected last stays in Tag when the dialog closes by Assign.
                 Tag = DgvList.GetKeyValue();
-                var test = string.Format("neue selektion {0}", Tag .ToString());
-                Console.WriteLine(test);
+                Console.WriteLine("neue selektion {0}", Tag.ToString());
                 
 
             }
@@ -158,7 +157,7 @@ namespace Wellavik.Dialog
         /// Both buttons close the form through here, so the window settings are saved on every way
         /// out.
         /// </summary>
-        private void FormGruppeVerein_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormDialogVerein_FormClosing(object sender, FormClosingEventArgs e)
         {
             try
             {
@@ -329,8 +328,8 @@ namespace Wellavik.Dialog
             this.MinimumSize = new System.Drawing.Size(408, 336);
             this.Name = "FormDialogVerein";
             this.Text = "Verein zuweisen";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormGruppeVerein_FormClosing);
-            this.Load += new System.EventHandler(this.FormGruppeVerein_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormDialogVerein_FormClosing);
+            this.Load += new System.EventHandler(this.FormDialogVerein_Load);
             this.TlpCommand.ResumeLayout(false);
             this.PanFilter.ResumeLayout(false);
             this.PanFilter.PerformLayout();

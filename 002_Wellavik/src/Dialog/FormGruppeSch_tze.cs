@@ -21,7 +21,7 @@ namespace Wellavik.Dialog
         /// Loaded once in the constructor, so a later change to GruppenGrösse is not picked up by
         /// Aktualisieren.
         /// </summary>
-        readonly Stich strich;
+        readonly Stich _stich;
         /// <summary>
         /// While true, ChkGruppenChef_CheckedChanged returns early so that setting Checked from
         /// code writes nothing to the database.
@@ -58,7 +58,7 @@ namespace Wellavik.Dialog
             _stichId = stichId;
             _anlassId = anlassId;
             _vereinId = vereinId;
-            strich = StichRepository.GetByKey(_stichId);
+            _stich = StichRepository.GetByKey(_stichId);
         }
 
         #region local Methode's
@@ -68,7 +68,7 @@ namespace Wellavik.Dialog
             try
             {
                 // Shows members against the limit, e.g. 3 rows and GruppenGrösse 4 give "3 / 4".
-                LblGruppenGrösse.Text = DgvSchützeInGruppe.RowCount + " / " + strich.GruppenGrösse;
+                LblGruppenGrösse.Text = DgvSchützeInGruppe.RowCount + " / " + _stich.GruppenGrösse;
             }
             catch
             {
@@ -85,10 +85,10 @@ namespace Wellavik.Dialog
                 DgvList.BackupCurrentCell();
                 // The filter is trimmed, so leading or trailing spaces do not change the result.
                 DgvList.DataSource = SchützeRepository.GetAllByVereinId(TxtFilter.Text.Trim(), _vereinId, _stichId, _anlassId);
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
                 DgvSchützeInGruppe.BackupCurrentCell();
                 DgvSchützeInGruppe.DataSource = GruppeSchützeRepository.GetAll(_gruppeId, _anlassId, _stichId);
-                DgvSchützeInGruppe.RestorCurrentCell();
+                DgvSchützeInGruppe.RestoreCurrentCell();
                 LoadText();
                 // An empty group leaves no member to mark, so the leader box is disabled and
                 // cleared.
@@ -216,7 +216,7 @@ namespace Wellavik.Dialog
             }
         }
 
-        private void EditGruppeChef(bool changed)
+        private void EditGruppeChef(bool istGruppenChef)
         {
             try
             {
@@ -224,7 +224,7 @@ namespace Wellavik.Dialog
                 {
                     // The flag is stored as 1 or 0; the selection handler reads any nonzero value
                     // as leader.
-                    gs.IstGruppenChef = changed ? 1 : 0;
+                    gs.IstGruppenChef = istGruppenChef ? 1 : 0;
                     gs.State = Data.Entity.Base.DataActions.Modified;
                     GruppeSchützeRepository.EditGruppenChef(gs);
                 }
@@ -241,7 +241,7 @@ namespace Wellavik.Dialog
             {
                 // Adds only while the group is below its limit; at 4 of 4 nothing is saved and no
                 // message appears.
-                if (DgvSchützeInGruppe.RowCount < strich.GruppenGrösse)
+                if (DgvSchützeInGruppe.RowCount < _stich.GruppenGrösse)
                 {
                 using (GruppeSchütze entity = new())
                 {

@@ -15,9 +15,9 @@ namespace Wellavik.Dialog
         int _keyValue = -99 ;
         int _stichId ;
 
-        #region Constroctor
+        #region Constructor
         /// <summary>
-        /// Konstrucktor
+        /// Konstruktor
         /// </summary>
         /// <param name="stichId"></param>
         public FormStichSerie(int stichId)
@@ -34,13 +34,13 @@ namespace Wellavik.Dialog
             _keyValue = -99;
             DgvList.BackupCurrentCell();
             DgvList.DataSource = SerieRepository.GetByStichId(_stichId);
-            DgvList.RestorCurrentCell();
+            DgvList.RestoreCurrentCell();
             FillEditControl(DgvList.GetKeyValue());
         }
         #endregion
 
 
-        #region Hanlder Event Column
+        #region Handler Event Column
 
         /// <summary>
         /// Form wird geladen

@@ -40,7 +40,7 @@ namespace Wellavik.Forms
 
                 DgvList.BackupCurrentCell();
                 DgvList.DataSource = AnlassRepository.GetAll(TxtFilter.Text.Trim());
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
 
                 FillEditControl(DgvList.GetKeyValue());
             }

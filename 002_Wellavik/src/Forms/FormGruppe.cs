@@ -37,7 +37,7 @@ namespace Wellavik.Forms
                 _keyValue = -99;
                 DgvList.BackupCurrentCell();
                 DgvList.DataSource = VereinGruppeRepository.GetAll(TxtFilter.Text.Trim());
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
                 FillEditControl(DgvList.GetKeyValue());
             }
             catch

@@ -38,7 +38,7 @@ namespace Wellavik.Forms
                 // The filter is trimmed, so leading or trailing spaces do not change the result.
                 DgvList.DataSource = VereinSchützeRepository.GetAll(TxtFilter.Text.Trim());
 
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
                 // The editor is refilled from the row selected after rebinding. It then shows the
                 // stored state and drops any unsaved input.
                 FillEditControl(DgvList.GetKeyValue());

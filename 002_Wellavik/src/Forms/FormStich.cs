@@ -35,7 +35,7 @@ public partial class FormStich : Form
         _keyValue = -99;
         DgvList.BackupCurrentCell();
         DgvList.DataSource = StichRepository.GetAll(TxtFilter.Text.Trim());
-        DgvList.RestorCurrentCell();
+        DgvList.RestoreCurrentCell();
         FillEditControl(DgvList.GetKeyValue());
 
       }
@@ -90,7 +90,7 @@ public partial class FormStich : Form
           DgvSerie.BackupCurrentCell();
           DgvSerie.DataSource = SerieRepository.GetByStichId(_keyValue);
           DgvAuszeichnung.DataSource = AuszeichnunglimiteViewRepository.GetBy(_keyValue, null);
-          DgvSerie.RestorCurrentCell();
+          DgvSerie.RestoreCurrentCell();
         }
       }
     }
@@ -368,7 +368,7 @@ public partial class FormStich : Form
 
 				DgvSerie.BackupCurrentCell();
 				DgvSerie.DataSource = SerieRepository.GetByStichId(_keyValue);
-				DgvSerie.RestorCurrentCell();
+				DgvSerie.RestoreCurrentCell();
 			}
 		}
 		catch (Exception ex)
@@ -417,7 +417,7 @@ public partial class FormStich : Form
 
 				DgvAuszeichnung.BackupCurrentCell();
 				DgvAuszeichnung.DataSource = AuszeichnunglimiteViewRepository.GetBy(_keyValue, null);
-				DgvAuszeichnung.RestorCurrentCell();
+				DgvAuszeichnung.RestoreCurrentCell();
 			}
 		}
 		catch (Exception ex)

@@ -36,7 +36,7 @@ namespace Wellavik.Forms
 				_keyValue = -99;
 				DgvList.BackupCurrentCell();
 				DgvList.DataSource = VereinRepository.GetAll(TxtFilter.Text.Trim());
-				DgvList.RestorCurrentCell();
+				DgvList.RestoreCurrentCell();
 				FillEditControl(DgvList.GetKeyValue());
 			}
 			catch

@@ -50,7 +50,7 @@ namespace Wellavik.Forms
                 // stays selected where possible.
                 DgvList.BackupCurrentCell();
                 DgvList.DataSource = WaffenTypRepository.GetAll(TxtFilter.Text.Trim());
-                DgvList.RestorCurrentCell();
+                DgvList.RestoreCurrentCell();
 
                 FillEditControl(DgvList.GetKeyValue());
             }

@@ -170,7 +170,7 @@ namespace Wellavik.Kontrol
             }
         }
 
-        public void RestorCurrentCell()
+        public void RestoreCurrentCell()
         {
             try
             {

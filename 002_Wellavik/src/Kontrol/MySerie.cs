@@ -176,7 +176,7 @@ namespace Wellavik.Kontrol
         private void SplitResultat()
         {
             char[] chars = new char[] { ';' };
-            char[] spitArray = new char[] { ':' };
+            char[] splitArray = new char[] { ':' };
             string[] splittedResultat;
             string[] splittedSchuss;
             int i = 0;
@@ -192,7 +192,7 @@ namespace Wellavik.Kontrol
                     {
                         if (txtBoxList.ContainsKey(i))
                         {
-                            splittedSchuss = sch.Split(spitArray);
+                            splittedSchuss = sch.Split(splitArray);
                             txtBoxList[i].Text = splittedSchuss[1];
                         }
                         i++;

@@ -29,7 +29,7 @@ public class MyStichResultat : UserControl
     Dictionary<int, int> _serieTotalValues = new Dictionary<int, int>();
     Dictionary<int, int> _serieTotalFullValues = new Dictionary<int, int>();
     int _auszeichnungId = 0;
-    int _kategoryId = 0;
+    int _kategorieId = 0;
     int _summeTotalValues = 0;
     int _summeTotalFullValues = 0;
     private string _resultatStich;
@@ -44,7 +44,7 @@ public class MyStichResultat : UserControl
     private Panel PanEdit;
     private Panel PanWaffenTyp;
     private Label LblWaffenTyp;
-    private ComboBox CboWaffenTpe;
+    private ComboBox CboWaffenTyp;
     private TableLayoutPanel TlpSerien;
 
     public MyStichResultat(Stich stich)
@@ -74,7 +74,7 @@ public class MyStichResultat : UserControl
             sb.Length = 0;
             // Stored format: "Total:<sum>:<award id>:<category id>", followed by each series
             // string in load order.
-            sb.Append("Total:" + this._summeTotalValues.ToString() + ":" + this._auszeichnungId.ToString() + ":" + this._kategoryId.ToString());
+            sb.Append("Total:" + this._summeTotalValues.ToString() + ":" + this._auszeichnungId.ToString() + ":" + this._kategorieId.ToString());
             foreach (KeyValuePair<int, MySerie> item in this._serieList)
             {
                 sb.Append(item.Value.SerieString);
@@ -101,13 +101,13 @@ public class MyStichResultat : UserControl
             Resultat resultat = ResultatRepository.GetResultat(anlassId, this._stich.StichId, schützeId);
             if (resultat != null)
             {
-                this.CboWaffenTpe.SelectedValue = resultat.WaffenTypId;
+                this.CboWaffenTyp.SelectedValue = resultat.WaffenTypId;
                 this._resultatStich = resultat.ResultatText;
                 this.SplitResultat();
             }
             else
             {
-                this.CboWaffenTpe.SelectedIndex = 0;
+                this.CboWaffenTyp.SelectedIndex = 0;
                 this.SplitResultat();
             }
             this.InitAuszeichnung();
@@ -168,10 +168,10 @@ public class MyStichResultat : UserControl
         try
         {
             this._totalMax = 0;
-            this.CboWaffenTpe.DataSource = null;
-            this.CboWaffenTpe.DisplayMember = "WaffenTypName";
-            this.CboWaffenTpe.ValueMember = "WaffenTypId";
-            this.CboWaffenTpe.DataSource = WaffenTypRepository.GetByStichId(this._stich.StichId);
+            this.CboWaffenTyp.DataSource = null;
+            this.CboWaffenTyp.DisplayMember = "WaffenTypName";
+            this.CboWaffenTyp.ValueMember = "WaffenTypId";
+            this.CboWaffenTyp.DataSource = WaffenTypRepository.GetByStichId(this._stich.StichId);
             IEnumerable<Serie> serieList = SerieRepository.GetByStichId(this._stich.StichId);
             this.TlpSerien.ColumnCount = 1;
             this.TlpSerien.ColumnStyles.Add(new ColumnStyle());
@@ -217,7 +217,6 @@ public class MyStichResultat : UserControl
             this._serieTotalFullValues.Remove(mySerie.SerieId);
             this._serieTotalFullValues.Add(mySerie.SerieId, mySerie.SerieTotalFull);
 
-            string xx = mySerie.SerieString;
             this.NewCalcTotal();
         }
         catch (Exception ex)
@@ -258,7 +257,7 @@ public class MyStichResultat : UserControl
             if (this._auszeichnunglimiteView != null)
             {
                 // The category comes from the first limit row, or 0 when there are none.
-                this._kategoryId = this._auszeichnunglimiteView.ElementAtOrDefault(0)?.KategorieId ?? 0;
+                this._kategorieId = this._auszeichnunglimiteView.ElementAtOrDefault(0)?.KategorieId ?? 0;
                 foreach (AuszeichnunglimiteView auszeichnung in this._auszeichnunglimiteView)
                 {
                     // Only the first limit reached by the total is taken, so the order of the rows
@@ -291,7 +290,7 @@ public class MyStichResultat : UserControl
                 {
                     ResultatRepository.Delete(this._anlassId, this._stich.StichId, this._schützeId);
                     // Requires a selected weapon type; a null SelectedValue fails the int cast.
-                    ResultatRepository.Save(this._anlassId, this._stich.StichId, this._schützeId, (int)this.CboWaffenTpe.SelectedValue, this.StichString);
+                    ResultatRepository.Save(this._anlassId, this._stich.StichId, this._schützeId, (int)this.CboWaffenTyp.SelectedValue, this.StichString);
                 }
             }
         }
@@ -301,7 +300,7 @@ public class MyStichResultat : UserControl
         }
     }
 
-    private void CboWaffenTpe_SelectedIndexChanged(object sender, EventArgs e)
+    private void CboWaffenTyp_SelectedIndexChanged(object sender, EventArgs e)
     {
         try
         {
@@ -325,7 +324,7 @@ public class MyStichResultat : UserControl
             if (this._schütze == null || this._stich == null) return;
             if (this._auszeichnunglimiteView == null)
             {
-                this._auszeichnunglimiteView = AuszeichnunglimiteViewRepository.GetBy(this._stich.StichId, (int)this.CboWaffenTpe.SelectedValue, this._schütze.Jahrgang);
+                this._auszeichnunglimiteView = AuszeichnunglimiteViewRepository.GetBy(this._stich.StichId, (int)this.CboWaffenTyp.SelectedValue, this._schütze.Jahrgang);
             }
         }
         catch
@@ -350,7 +349,7 @@ public class MyStichResultat : UserControl
         this.TlpSerien = new TableLayoutPanel();
         this.PanWaffenTyp = new Panel();
         this.LblWaffenTyp = new Label();
-        this.CboWaffenTpe = new ComboBox();
+        this.CboWaffenTyp = new ComboBox();
         this.PanEdit.SuspendLayout();
         this.PanWaffenTyp.SuspendLayout();
         this.SuspendLayout();
@@ -393,7 +392,7 @@ public class MyStichResultat : UserControl
         // PanWaffenTyp
         // 
         this.PanWaffenTyp.Controls.Add(this.LblWaffenTyp);
-        this.PanWaffenTyp.Controls.Add(this.CboWaffenTpe);
+        this.PanWaffenTyp.Controls.Add(this.CboWaffenTyp);
         this.PanWaffenTyp.Dock = DockStyle.Top;
         this.PanWaffenTyp.Location = new System.Drawing.Point(0, 0);
         this.PanWaffenTyp.Margin = new Padding(2);
@@ -411,17 +410,17 @@ public class MyStichResultat : UserControl
         this.LblWaffenTyp.TabIndex = 0;
         this.LblWaffenTyp.Text = "WaffenTyp";
         // 
-        // CboWaffenTpe
+        // CboWaffenTyp
         // 
-        this.CboWaffenTpe.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.CboWaffenTpe.DropDownStyle = ComboBoxStyle.DropDownList;
-        this.CboWaffenTpe.FormattingEnabled = true;
-        this.CboWaffenTpe.Location = new System.Drawing.Point(75, 7);
-        this.CboWaffenTpe.Margin = new Padding(2);
-        this.CboWaffenTpe.Name = "CboWaffenTpe";
-        this.CboWaffenTpe.Size = new System.Drawing.Size(363, 23);
-        this.CboWaffenTpe.TabIndex = 1;
-        this.CboWaffenTpe.SelectedIndexChanged += new EventHandler(this.CboWaffenTpe_SelectedIndexChanged);
+        this.CboWaffenTyp.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        this.CboWaffenTyp.DropDownStyle = ComboBoxStyle.DropDownList;
+        this.CboWaffenTyp.FormattingEnabled = true;
+        this.CboWaffenTyp.Location = new System.Drawing.Point(75, 7);
+        this.CboWaffenTyp.Margin = new Padding(2);
+        this.CboWaffenTyp.Name = "CboWaffenTyp";
+        this.CboWaffenTyp.Size = new System.Drawing.Size(363, 23);
+        this.CboWaffenTyp.TabIndex = 1;
+        this.CboWaffenTyp.SelectedIndexChanged += new EventHandler(this.CboWaffenTyp_SelectedIndexChanged);
         // 
         // MyStichResultat
         // 

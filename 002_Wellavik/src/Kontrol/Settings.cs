@@ -77,7 +77,6 @@ namespace Wellavik.Kontrol
 		/// </summary>
 		static public void LoadDBConnection()
 		{
-			string tempValue;
 			string dbName;
 			string dbPfad;
 			string commandTimeout;
@@ -95,18 +94,13 @@ namespace Wellavik.Kontrol
 					// that has the other keys but not the marker gets all five defaults again.
 					SaveDBConnection();
 				}
-				tempValue = iniFile.GetValue("Datenbank", "DbName");
-				dbName = tempValue;
-				tempValue = iniFile.GetValue("Datenbank", "DbPfad");
-				dbPfad = tempValue;
-				tempValue = iniFile.GetValue("Datenbank", "CommandTimeout");
-				commandTimeout = tempValue;
+				dbName = iniFile.GetValue("Datenbank", "DbName");
+				dbPfad = iniFile.GetValue("Datenbank", "DbPfad");
+				commandTimeout = iniFile.GetValue("Datenbank", "CommandTimeout");
 
-				tempValue = iniFile.GetValue("Datenbank", "IstAdmin");
-				istAdmin = tempValue;
+				istAdmin = iniFile.GetValue("Datenbank", "IstAdmin");
 
-				tempValue = iniFile.GetValue("Datenbank", "MitAutoBackup");
-				mitAutoBackup = tempValue;
+				mitAutoBackup = iniFile.GetValue("Datenbank", "MitAutoBackup");
 
 				ConnectionConfigSingelton.Instance.MitAutoBackup = int.Parse(mitAutoBackup) != 0;
 				// IstAdmin and MitAutoBackup are stored as "1" or "0"; any integer other than 0
