@@ -34,7 +34,7 @@ namespace Wellavik.Drucken
         {
             NameVornameJahrgang = 0,
             TotalTiefSchussJahrgang = 1,
-            TotalJahrganggTiefSchuss = 2
+            TotalJahrgangTiefSchuss = 2
         }
         #endregion
 
@@ -177,13 +177,13 @@ namespace Wellavik.Drucken
             string sort;
             // An unknown value stored in the Stich ends in NotSupportedException, and no file is
             // written for that Stich.
-            SortierArtEinzel kb = (SortierArtEinzel)stich.SortierArtEinzel;
-            switch (kb)
+            SortierArtEinzel sortierArt = (SortierArtEinzel)stich.SortierArtEinzel;
+            switch (sortierArt)
             {
                 case SortierArtEinzel.NameVornameJahrgang:
                     sort = "Name ASC, Vorname ASC, Jahrgang ASC";
                     break;
-                case SortierArtEinzel.TotalJahrganggTiefSchuss:
+                case SortierArtEinzel.TotalJahrgangTiefSchuss:
                     sort = "Total DESC, Jahrgang ASC";
                     // Ties on total and Jahrgang are settled by the count of shots of each value,
                     // best value first: with maxWert 10, more 10s wins, then more 9s.
@@ -353,7 +353,7 @@ namespace Wellavik.Drucken
                             {
                                 // Shot counts of all members are added per value; 4 tens and 3
                                 // tens make 7 in column "10".
-                                drRow[z.ToString()] = int.Parse(drRow[z.ToString()].ToString()) + int.Parse((einzel.tiefschuss[z.ToString()].ToString()));
+                                drRow[z.ToString()] = int.Parse(drRow[z.ToString()].ToString()) + einzel.tiefschuss[z.ToString()];
                             }
                         }
                     }
@@ -387,8 +387,8 @@ namespace Wellavik.Drucken
             DataView dv = gruppen.DefaultView;
             //Sortiert.
             string sort;
-            SortierArtGruppe kb = (SortierArtGruppe)stich.SortierArtGruppe;
-            switch (kb)
+            SortierArtGruppe sortierArt = (SortierArtGruppe)stich.SortierArtGruppe;
+            switch (sortierArt)
             {
                 case SortierArtGruppe.TotalEinzelresultatTiefschuss:
                     sort = "Total DESC";
@@ -405,11 +405,11 @@ namespace Wellavik.Drucken
                     throw new NotSupportedException();
             }
             dv.Sort = sort;
-            DataTable s_gruppen = dv.ToTable();
+            DataTable sortedGruppen = dv.ToTable();
             var rang = 1;
             // Invalid groups and groups without ranking keep an empty Rang and do not use up a
             // rank number, so the next ranked group follows on.
-            foreach (DataRow r in s_gruppen.Rows)
+            foreach (DataRow r in sortedGruppen.Rows)
             {
                 if (!(bool)r["OhneRanglistenWertung"] && (bool)r["Gültig"])
                 {
@@ -418,7 +418,7 @@ namespace Wellavik.Drucken
                 }
             }
 
-            if (s_gruppen.Rows.Count > 0)
+            if (sortedGruppen.Rows.Count > 0)
             {
                 var content = new StringBuilder();
                 StringBuilder Content2 = new StringBuilder();
@@ -431,7 +431,7 @@ namespace Wellavik.Drucken
                 content.Append($"{CleanValue(_anlass.AnlassBezeichnung + " " + stich.StichName)}");
 
                 // Aufbau 2. Zeile
-                foreach (DataColumn dc in s_gruppen.Columns)
+                foreach (DataColumn dc in sortedGruppen.Columns)
                 {
                     if (Content2.Length > 0)
                     {
@@ -460,9 +460,9 @@ namespace Wellavik.Drucken
                 }
 
                 // 3 Zeile Zielringe
-                foreach (DataRow r in s_gruppen.Rows)
+                foreach (DataRow r in sortedGruppen.Rows)
                 {
-                    for (var z = 0; z < s_gruppen.Columns.Count; z++)
+                    for (var z = 0; z < sortedGruppen.Columns.Count; z++)
                     {
                         if (z > 0)
                         {

@@ -114,7 +114,7 @@ namespace Wellavik.Drucken
         /// Zeichne Text auf Dokument
         /// </summary>
         /// <param name="e">Grafik</param>
-        /// <param name="textVaue">Text</param>
+        /// <param name="textValue">Text</param>
         /// <param name="fontSize">Grösse der Schrift</param>
         /// <param name="stiftFarbe">Farbe der Schrift</param>
         /// <param name="fontStyle">Schriftart zB Bold</param>
@@ -125,7 +125,7 @@ namespace Wellavik.Drucken
         /// <param name="pageWidth">Pagebreite</param>
         /// <param name="pageWidthFaktor">Faktor Breite</param>
         /// <param name="pageHeightFaktor">Faktor Hoehe</param>
-        internal static void ZeichneText(PrintPageEventArgs e, string textVaue, float fontSize, Color stiftFarbe, FontStyle fontStyle, AusrichtungenX ausrichtungX, AusrichtungenY ausrichtungY, int x, int y, int pageWidth, double pageWidthFaktor, double pageHeightFaktor)
+        internal static void ZeichneText(PrintPageEventArgs e, string textValue, float fontSize, Color stiftFarbe, FontStyle fontStyle, AusrichtungenX ausrichtungX, AusrichtungenY ausrichtungY, int x, int y, int pageWidth, double pageWidthFaktor, double pageHeightFaktor)
         {
             float myx;
             float myy;
@@ -135,7 +135,7 @@ namespace Wellavik.Drucken
             using SolidBrush brush = new SolidBrush(stiftFarbe);
             // The text is measured with pageWidth as the wrap width, so long text is measured as
             // several lines and shifted by that height.
-            SizeF size = e.Graphics.MeasureString(textVaue, drawFont, pageWidth);
+            SizeF size = e.Graphics.MeasureString(textValue, drawFont, pageWidth);
             switch (ausrichtungX)
             {
                 case AusrichtungenX.Zentriert:
@@ -162,7 +162,7 @@ namespace Wellavik.Drucken
                     myy = (int)(y * pageHeightFaktor);
                     break;
             }
-            e.Graphics.DrawString(textVaue, drawFont, brush, new Point((int)myx, (int)myy));
+            e.Graphics.DrawString(textValue, drawFont, brush, new Point((int)myx, (int)myy));
         }
 
         /// <summary>

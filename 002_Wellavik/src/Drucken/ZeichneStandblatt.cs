@@ -197,9 +197,9 @@ namespace Wellavik.Drucken
                     int _resultatTotal = 0;
                     // ResultatText is split three ways: '|' separates the series, ';' separates
                     // the entries within a series, and ':' separates the fields of one entry.
-                    char _delimiterChar1 = "|".ToCharArray()[0];
-                    char _delimiterChar2 = ";".ToCharArray()[0];
-                    char _delimiterChar3 = ":".ToCharArray()[0];
+                    char _delimiterChar1 = '|';
+                    char _delimiterChar2 = ';';
+                    char _delimiterChar3 = ':';
                     string[]? _serials = null;
                     if (res != null)
                     {
@@ -266,7 +266,7 @@ namespace Wellavik.Drucken
                                 // This only runs when a result exists, and the value must parse as
                                 // a whole number. For example, shots 9, 10 and 8 in a counted
                                 // series add 27.
-                                _resultatTotal += int.Parse(_ser[1].ToString());
+                                _resultatTotal += int.Parse(_ser[1]);
                             }
                             _x += 7;
                         }

@@ -14,18 +14,19 @@ public class ZeichneStatistik
     private readonly double _pageWidthFaktor;
     private readonly double _pageHeightFaktor;
     private readonly Drucken.PapierFormate _paperFormat;
-    private readonly PrintDocument MyPrintStandblatt = new PrintDocument();
+    private readonly PrintDocument MyPrintStatistik = new PrintDocument();
     // The page being printed, 0 for the first.
     private int _seite;
 
     /// <summary>
-    /// These are vertical spacings in layout units: _l6 is a normal row step, _l10 is the gap after
-    /// headings, and _l3 and _l4 are small gaps between blocks.
+    /// These are vertical spacings in layout units: _zeilenAbstand is a normal row step,
+    /// _titelAbstand is the gap after headings, _blockAbstand is the gap between blocks and
+    /// _fussAbstand is the gap below the footer line.
     /// </summary>
-    private readonly int _l3 = 3;
-    private readonly int _l4 = 3;
-    private readonly int _l6 = 5;
-    private readonly int _l10 = 6;
+    private readonly int _fussAbstand = 3;
+    private readonly int _blockAbstand = 3;
+    private readonly int _zeilenAbstand = 5;
+    private readonly int _titelAbstand = 6;
 
     public ZeichneStatistik(Drucken.PapierFormate paperFormat)
     {
@@ -45,32 +46,32 @@ public class ZeichneStatistik
             // Paper sizes are matched by name against the enum name, ignoring case. If none
             // matches, the printer's default paper size stays in effect, and the page metrics
             // below are taken from it.
-            for (var i = 0; i <= MyPrintStandblatt.PrinterSettings.PaperSizes.Count - 1; i++)
+            for (var i = 0; i <= MyPrintStatistik.PrinterSettings.PaperSizes.Count - 1; i++)
             {
-                if (MyPrintStandblatt.PrinterSettings.PaperSizes[i].PaperName.ToLowerInvariant() ==
+                if (MyPrintStatistik.PrinterSettings.PaperSizes[i].PaperName.ToLowerInvariant() ==
                     paperFormat.ToString().ToLowerInvariant())
                 {
-                    MyPrintStandblatt.DefaultPageSettings.PaperSize = MyPrintStandblatt.PrinterSettings.PaperSizes[i];
+                    MyPrintStatistik.DefaultPageSettings.PaperSize = MyPrintStatistik.PrinterSettings.PaperSizes[i];
                     break;
                 }
             }
 
             _paperFormat = paperFormat;
-            _pageWidth = MyPrintStandblatt.DefaultPageSettings.PaperSize.Width;
-            _pageHeight = MyPrintStandblatt.DefaultPageSettings.PaperSize.Height;
+            _pageWidth = MyPrintStatistik.DefaultPageSettings.PaperSize.Width;
+            _pageHeight = MyPrintStatistik.DefaultPageSettings.PaperSize.Height;
             // Layout coordinates are given in the units returned by ConvertX and ConvertY. These
             // factors scale those units to the printer paper size (in hundredths of an inch) in
             // points, the page unit of PrintPage. Every drawing call needs both factors.
             _pageWidthFaktor = _pageWidth * 0.72 / Drucken.ConvertX(_paperFormat);
             _pageHeightFaktor = _pageHeight * 0.72 / Drucken.ConvertY(_paperFormat);
 
-            MyPrintStandblatt.PrintPage += MyPrintStandblatt_PrintPage;
+            MyPrintStatistik.PrintPage += MyPrintStatistik_PrintPage;
 
             CreateDocumentName(_anlass.AnlassBezeichnung);
 
             // Constructing this object prints immediately. There is no separate print call for
             // callers.
-            MyPrintStandblatt.Print();
+            MyPrintStatistik.Print();
         }
         catch
         {
@@ -82,7 +83,7 @@ public class ZeichneStatistik
     {
         // The date part uses the long date format of the current culture, so the document name
         // varies with the system locale.
-        MyPrintStandblatt.DocumentName =
+        MyPrintStatistik.DocumentName =
             $"Statistik_{anlassName}_{DateTime.Now.ToLongDateString()}";
     }
 
@@ -101,7 +102,7 @@ public class ZeichneStatistik
     /// below the other; each call draws them all shifted so that page _seite lies on the paper,
     /// and asks for another page while rows lie below it.
     /// </summary>
-    private void MyPrintStandblatt_PrintPage(object sender, PrintPageEventArgs e)
+    private void MyPrintStatistik_PrintPage(object sender, PrintPageEventArgs e)
     {
         // Mono places text in points whatever the PageUnit; drawing in points keeps text and lines together.
         e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
@@ -118,12 +119,12 @@ public class ZeichneStatistik
         Drucken.ZeichneText(e, "Statistische Angaben", 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Bold,
             Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth, _pageWidthFaktor,
             _pageHeightFaktor);
-        t = t + _l6;
+        t = t + _zeilenAbstand;
 
         // Separator lines span the paper width, leaving a 7-unit margin on each side.
         Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
             _pageWidthFaktor, _pageHeightFaktor);
-        t = t + _l6;
+        t = t + _zeilenAbstand;
 
         Drucken.ZeichneText(e, "Anzahl Anlass (Teilnehmer | Gruppen): ", 8f, System.Drawing.Color.Black,
             System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
@@ -136,42 +137,42 @@ public class ZeichneStatistik
             8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Rechts,
             Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
 
-        t = t + _l10;
+        t = t + _titelAbstand;
 
         IEnumerable<Stich> stiche = AnlassStichRepository.GetAllSticheBy(_anlass!.AnlassId);
         // Each competition block begins with a separator line and its name. It is followed by its
-        // category, weapon-type and award sections, each set off by an _l4 gap.
+        // category, weapon-type and award sections, each set off by a _blockAbstand gap.
         foreach (Stich stich in stiche)
         {
             t = Umbruch(t);
             Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
                 _pageWidthFaktor, _pageHeightFaktor);
-            t = t + _l6;
+            t = t + _zeilenAbstand;
 
             Drucken.ZeichneText(e, stich.StichName, 10, System.Drawing.Color.Black,
                 System.Drawing.FontStyle.Bold, Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth,
                 _pageWidthFaktor, _pageHeightFaktor);
-            t += _l10;
+            t += _titelAbstand;
 
             Drucken.ZeichneText(e, "Anzahl Schützen (Alle | Nur dieser | Anz. Gruppen | Nur dieser", 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                 Drucken.AusrichtungenX.Links, Drucken.AusrichtungenY.Oben, 31, t, _pageWidth, _pageWidthFaktor,
                 _pageHeightFaktor);
 
-            // The four counts are fetched once per competition. anzahl1 is reused further down as
-            // the base for the award rate.
-            var anzahl1 = StatistikRepository.AnzahlAnlassStichTeilnehmer(_anlass.AnlassId, stich.StichId);
-            var anzahl2 = StatistikRepository.AnzahlAnlassStichTeilnehmerNurDieserStich(_anlass.AnlassId, stich.StichId);
-            var anzahl3 = StatistikRepository.AnzahlAnlassStichGruppen(_anlass.AnlassId, stich.StichId);
-            var anzahl4 = StatistikRepository.AnzahlGruppenNurInDemStich(_anlass.AnlassId, stich.StichId);
+            // The four counts are fetched once per competition. anzahlTeilnehmer is reused further
+            // down as the base for the award rate.
+            var anzahlTeilnehmer = StatistikRepository.AnzahlAnlassStichTeilnehmer(_anlass.AnlassId, stich.StichId);
+            var anzahlTeilnehmerNurDieserStich = StatistikRepository.AnzahlAnlassStichTeilnehmerNurDieserStich(_anlass.AnlassId, stich.StichId);
+            var anzahlGruppen = StatistikRepository.AnzahlAnlassStichGruppen(_anlass.AnlassId, stich.StichId);
+            var anzahlGruppenNurDieserStich = StatistikRepository.AnzahlGruppenNurInDemStich(_anlass.AnlassId, stich.StichId);
 
             Drucken.ZeichneText(e,
-                $"{anzahl1} | {anzahl2} | {anzahl3} | {anzahl4}",
+                $"{anzahlTeilnehmer} | {anzahlTeilnehmerNurDieserStich} | {anzahlGruppen} | {anzahlGruppenNurDieserStich}",
                 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Rechts,
                 Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor, _pageHeightFaktor);
-            t = t + _l6;
+            t = t + _zeilenAbstand;
 
-            IEnumerable<Kategorie> kategories = KategorieRepository.GetByStich(stich.StichId);
-            foreach (Kategorie kategorie in kategories)
+            IEnumerable<Kategorie> kategorien = KategorieRepository.GetByStich(stich.StichId);
+            foreach (Kategorie kategorie in kategorien)
             {
                 t = Umbruch(t);
                 Drucken.ZeichneText(e, kategorie.KategorieName, 8, System.Drawing.Color.Black,
@@ -183,10 +184,10 @@ public class ZeichneStatistik
                         kategorie.KategorieId).ToString(), 8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                     Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor,
                     _pageHeightFaktor);
-                t = t + _l6;
+                t = t + _zeilenAbstand;
             }
 
-            t += _l4;
+            t += _blockAbstand;
             IEnumerable<WaffenTyp> waffen = WaffenTypRepository.GetByStichId(stich.StichId);
             // The shot count is per competition. It is multiplied by each weapon type's
             // participant count to get the shots fired, for example 20 participants × 10 shots =
@@ -205,10 +206,10 @@ public class ZeichneStatistik
                     $"{waffenanzahl} | {waffenanzahl * SchussAnzahl}", 8f, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                     Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth, _pageWidthFaktor,
                     _pageHeightFaktor);
-                t = t + _l6;
+                t = t + _zeilenAbstand;
             }
 
-            t += _l4;
+            t += _blockAbstand;
             IEnumerable<Auszeichnung> auszeichnungen =
                 AuszeichnungRepository.GetByStichId(stich.StichId);
             foreach (Auszeichnung auszeichnung in auszeichnungen)
@@ -227,7 +228,7 @@ public class ZeichneStatistik
                     System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                     Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth,
                     _pageWidthFaktor, _pageHeightFaktor);
-                t = t + _l6;
+                t = t + _zeilenAbstand;
 
                 Drucken.ZeichneText(e, $"Auszeichnungsquote in %" + auszeichnung.AuszeichnungName, 8f,
                     System.Drawing.Color.Black, System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Links,
@@ -236,13 +237,12 @@ public class ZeichneStatistik
                 // The rate divides the award count by one percent of the participants in this
                 // competition. For example, 12 awards among 48 participants gives 12 / 0.48 =
                 // 25.00%; without participants it is 0.00%.
-                Drucken.ZeichneText(e, $"{(anzahl1 == 0 ? 0 : anzahlauszeichnungen / (anzahl1 / 100.0)):N2}%",
+                Drucken.ZeichneText(e, $"{(anzahlTeilnehmer == 0 ? 0 : anzahlauszeichnungen / (anzahlTeilnehmer / 100.0)):N2}%",
                     8, System.Drawing.Color.Black, System.Drawing.FontStyle.Regular,
                     Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t, _pageWidth,
                     _pageWidthFaktor, _pageHeightFaktor);
-                t = t + _l6;
+                t = t + _zeilenAbstand;
 
-                IEnumerable<WaffenTyp> waffenliste = WaffenTypRepository.GetByStichId(stich.StichId);
                 foreach (WaffenTyp waffentyp in waffen)
                 {
                     t = Umbruch(t);
@@ -255,7 +255,7 @@ public class ZeichneStatistik
                         System.Drawing.FontStyle.Regular, Drucken.AusrichtungenX.Rechts, Drucken.AusrichtungenY.Oben, 160, t,
                         _pageWidth,
                         _pageWidthFaktor, _pageHeightFaktor);
-                    t = t + _l6;
+                    t = t + _zeilenAbstand;
                 }
             }
         }
@@ -266,7 +266,7 @@ public class ZeichneStatistik
         t = (_seite + 1) * (int)Drucken.ConvertY(_paperFormat) - 20;
         Drucken.ZeichneLinie(e, 0.5f, System.Drawing.Color.Black, 7, (int)Drucken.ConvertX(_paperFormat) - 7, t, t,
             _pageWidthFaktor, _pageHeightFaktor);
-        t = t + _l3;
+        t = t + _fussAbstand;
 
         // The print timestamp uses short date and time in the current culture and is evaluated
         // when the page is drawn.
