@@ -224,10 +224,8 @@ namespace Wellavik.Forms
         {
             try
             {
-                int keyValue;
-                keyValue = DgvList.GetKeyValue();
                 _isNew = false;
-                FillEditControl(keyValue);
+                FillEditControl(DgvList.GetKeyValue());
             }
             catch
             {

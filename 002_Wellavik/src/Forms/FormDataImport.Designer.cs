@@ -27,34 +27,34 @@ partial class FormDataImport
     /// </summary>
     private void InitializeComponent()
     {
-        TlpDataExport = new System.Windows.Forms.TableLayoutPanel();
+        TlpDataImport = new System.Windows.Forms.TableLayoutPanel();
         BtnGruppe = new System.Windows.Forms.Button();
         BtnSchütze = new System.Windows.Forms.Button();
         BtnVerein = new System.Windows.Forms.Button();
         TlpCommand = new System.Windows.Forms.TableLayoutPanel();
         BtnSchliesen = new System.Windows.Forms.Button();
-        TlpDataExport.SuspendLayout();
+        TlpDataImport.SuspendLayout();
         TlpCommand.SuspendLayout();
         SuspendLayout();
         // 
-        // TlpDataExport
+        // TlpDataImport
         // 
-        TlpDataExport.ColumnCount = 2;
-        TlpDataExport.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-        TlpDataExport.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 124F));
-        TlpDataExport.Controls.Add(BtnGruppe, 1, 1);
-        TlpDataExport.Controls.Add(BtnSchütze, 1, 2);
-        TlpDataExport.Controls.Add(BtnVerein, 1, 0);
-        TlpDataExport.Dock = System.Windows.Forms.DockStyle.Fill;
-        TlpDataExport.Location = new System.Drawing.Point(0, 0);
-        TlpDataExport.Name = "TlpDataExport";
-        TlpDataExport.RowCount = 4;
-        TlpDataExport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 68F));
-        TlpDataExport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 68F));
-        TlpDataExport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 68F));
-        TlpDataExport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
-        TlpDataExport.Size = new System.Drawing.Size(353, 221);
-        TlpDataExport.TabIndex = 6;
+        TlpDataImport.ColumnCount = 2;
+        TlpDataImport.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+        TlpDataImport.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 124F));
+        TlpDataImport.Controls.Add(BtnGruppe, 1, 1);
+        TlpDataImport.Controls.Add(BtnSchütze, 1, 2);
+        TlpDataImport.Controls.Add(BtnVerein, 1, 0);
+        TlpDataImport.Dock = System.Windows.Forms.DockStyle.Fill;
+        TlpDataImport.Location = new System.Drawing.Point(0, 0);
+        TlpDataImport.Name = "TlpDataImport";
+        TlpDataImport.RowCount = 4;
+        TlpDataImport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 68F));
+        TlpDataImport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 68F));
+        TlpDataImport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 68F));
+        TlpDataImport.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+        TlpDataImport.Size = new System.Drawing.Size(353, 221);
+        TlpDataImport.TabIndex = 6;
         // 
         // BtnGruppe
         // 
@@ -122,19 +122,19 @@ partial class FormDataImport
         AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         ClientSize = new System.Drawing.Size(353, 289);
-        Controls.Add(TlpDataExport);
+        Controls.Add(TlpDataImport);
         Controls.Add(TlpCommand);
         MinimumSize = new System.Drawing.Size(375, 345);
         Name = "FormDataImport";
         Text = "Data Import";
-        TlpDataExport.ResumeLayout(false);
+        TlpDataImport.ResumeLayout(false);
         TlpCommand.ResumeLayout(false);
         ResumeLayout(false);
     }
 
     #endregion
 
-    private System.Windows.Forms.TableLayoutPanel TlpDataExport;
+    private System.Windows.Forms.TableLayoutPanel TlpDataImport;
     private System.Windows.Forms.Button BtnGruppe;
     private System.Windows.Forms.Button BtnSchütze;
     private System.Windows.Forms.Button BtnVerein;

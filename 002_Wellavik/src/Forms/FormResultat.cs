@@ -26,12 +26,12 @@ namespace Wellavik.Forms
             {
                 _anlass = AnlassRepository.GetAktive();
                 _stichList.Clear();
-                InitTabControll();
+                InitTabControl();
             }
             catch { throw; }
         }
 
-        private void InitTabControll()
+        private void InitTabControl()
         {
             try
             {

@@ -245,10 +245,9 @@ namespace Wellavik.Forms
         {
             try
             {
-                int _newKeyValue = DgvList.GetKeyValue();
                 // Clicking the row already shown is ignored, because refilling would clear the
                 // fields and lose edits in progress.
-                if (_keyValue != _newKeyValue) CellChange();
+                if (_keyValue != DgvList.GetKeyValue()) CellChange();
             }
             catch (Exception ex)
             {
